@@ -1,0 +1,100 @@
+using ProtoBuf;
+using System;
+using System.Diagnostics;
+using System.IO;
+using SOLRITRA.SimpleLib;
+
+namespace DataTransferObjects
+{
+    /// <summary>
+    /// Same field numbers and types as PATCH_CONTROL_CUSTOM_0002_dto, so bytes written by either
+    /// class read into the other. Fields 8 and 9 are missing from PATCH_CONTROL_CUSTOM_dto data and
+    /// read as 0.
+    /// </summary>
+    [DebuggerDisplay("{app_name} version={patch_version} status={status_code} ring={ring_level")]
+    [ProtoContract]
+    public class PATCH_CONTROL_CUSTOM_0003_dto : DataTransferObject
+    {      //	Table Class for entity "PATCH_CONTROL".
+
+        public PATCH_CONTROL_CUSTOM_0003_dto()
+        {
+            SetStandardDefaults();
+        }
+
+        /// <summary>
+        /// The constructor runs on deserialize, so a missing app_name or status_code reads as "".
+        /// </summary>
+        private void SetStandardDefaults()
+        {
+            this.app_name = "";  
+            this.status_code = "";  
+        }
+
+        public override byte[] ToProtoBufByteArray()
+        {
+            MemoryStream stream = MemoryStreamProvider.Instance.GetMemoryStream();
+            // Fixed32 length prefix, the same framing used by the other records.
+            Serializer.SerializeWithLengthPrefix<PATCH_CONTROL_CUSTOM_0003_dto>(stream, this, PrefixStyle.Fixed32);
+            return stream.ToArray();
+        }
+
+        #region Model [source: PATCH_CONTROL]
+
+
+        ///<summary>
+        ///app_name	Database Type: varchar	Max Length: 75
+        ///</summary>
+        [ProtoMember(1)]
+        public string app_name { get; set; }					//string not null 75
+
+        ///<summary>
+        ///download_count	Database Type: int	Max Length: 10
+        ///</summary>
+        [ProtoMember(2)]
+        public int download_count { get; set; }					//int not null 10
+
+        /// <summary>
+        ///	expiration_date	Database Type: datetime	Max Length: 23 77fca7bf-88b1-44dd-9b57-350bd0e8218e
+        /// </summary>
+        [ProtoMember(3)]
+        public DateTime? expiration_date { get; set; }
+
+        ///<summary>
+        ///patch_version	Database Type: int	Max Length: 10
+        ///</summary>
+        [ProtoMember(4)]
+        public int patch_version { get; set; }						//int not null 10
+
+        /// <summary>
+        /// Overridden to give rec_guid field number 5 on the wire. The base property has no number.
+        /// </summary>
+        [ProtoMember(5)]//binary(16) primary key
+        public override Byte[] rec_guid { get; set; }
+
+
+        /// <summary>
+        ///	release_date	Database Type: datetime	Max Length: 23 77fca7bf-88b1-44dd-9b57-350bd0e8218e
+        /// </summary>
+        [ProtoMember(6)]
+        public DateTime? release_date { get; set; }
+
+        ///<summary>
+        ///status_code	Database Type: char	Max Length: 2
+        ///</summary>
+        [ProtoMember(7)]
+        public string status_code { get; set; }					//string not null 2
+
+        /// <summary>
+        /// Data written without field 8 reads ring_level as 0. The same applies to max_limit and
+        /// field 9.
+        /// </summary>
+        [ProtoMember(8)]
+        public int ring_level { get; set; }
+
+        [ProtoMember(9)]
+        public int max_limit { get; set; }
+
+        #endregion
+
+    }
+}

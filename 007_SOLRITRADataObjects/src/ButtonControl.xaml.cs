@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Controls;
+
+namespace SOLRITRA.DataObjects
+{
+    /// <summary>
+    /// Holds a caption, a width and the action to run; the action receives a TextBox.
+    /// </summary>
+    public class CustomMemoButton
+    {
+        public string TitleText { get; set; }
+        public int buttonWidth { get; set; }
+        public Action<TextBox> ButtonAction { get; set; }
+
+        public CustomMemoButton(string titleText, int buttonWidth, Action<TextBox> buttonAction)
+        {
+            TitleText = titleText;
+            this.buttonWidth = buttonWidth;
+            this.ButtonAction = buttonAction;
+        }
+    }
+}

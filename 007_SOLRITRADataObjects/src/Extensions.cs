@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using SOLRITRA.DataObjects;
+
+namespace SOLRITRA.DataObjects
+{
+    internal static class Extensions
+    {
+        public static string Substitute(this string value, int StartIndex, string theReplacement)
+        {
+            // With a one-character replacement this swaps the character at StartIndex, so
+            // "abc".Substitute(1, "X") gives "aXc".
+            value = value.Insert(StartIndex, theReplacement);
+            value = value.Remove(StartIndex +1, 1);
+            return value;
+        }
+    }
+}

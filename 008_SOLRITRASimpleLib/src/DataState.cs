@@ -1,0 +1,13 @@
+namespace SOLRITRA.SimpleLib
+{
+
+	/// <summary>
+	/// LOADING is value 0, so an unset DataState reads as LOADING.
+	/// </summary>
+	public enum DataState
+	{
+		LOADING,
+		DONE,
+		ERROR
+	}
+}

@@ -1,0 +1,12 @@
+namespace SOLRITRA.SimpleLib
+{
+    public enum SessionMode
+    {
+        /// <summary>
+        /// NOTSET is zero, so an unset mode is neither GOV nor KTR.
+        /// </summary>
+        NOTSET,
+        GOV,
+        KTR
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+
+namespace SOLRITRA.SimpleLib
+{
+    /// <summary>
+    /// Session mode used to identify connection with CEFMS
+    /// </summary>
+    public enum SessionMode
+    {
+        /// <summary>
+        /// None comes first, so default(SessionMode) is None.
+        /// </summary>
+        None,
+        GOV,
+        KTR
+    }
+
+    public static class SessionModeExtension
+    {
+        /// <summary>
+        /// Get a string value of SessionMode
+        /// </summary>
+        /// <param name="sessMode"></param>
+        /// <returns>String of Session Mode</returns>
+        public static string AsString(this SessionMode sessMode)
+        {
+            // None and any integer cast to SessionMode outside GOV and KTR throw rather than
+            // return a string.
+            switch (sessMode)
+            {
+                case SessionMode.GOV:
+                    return "GOV";
+                case SessionMode.KTR:
+                    return "KTR";
+                default:
+                    throw new InvalidDataException("Session mode not set");
+            }
+        }
+    }
+}
