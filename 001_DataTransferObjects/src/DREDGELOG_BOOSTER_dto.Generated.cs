@@ -3,7 +3,6 @@ using ProtoBuf;
 using System.IO;
 using System.IO.Compression;
 using SOLRITRA.SimpleLib;
-using SOLRITRA.SimpleLib.ErrorHandling;
 
 
 namespace DataTransferObjects

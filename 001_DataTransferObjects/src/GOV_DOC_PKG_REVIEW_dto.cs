@@ -2,7 +2,6 @@ namespace DataTransferObjects
 {
     using System;
     using SOLRITRA.SimpleLib;
-    using SimpleDTOLib;
 	
     using DataTransferObjects;
     using ProtoBuf;

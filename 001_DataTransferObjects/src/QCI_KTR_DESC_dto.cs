@@ -9,7 +9,6 @@ namespace DataTransferObjects {
     using System.ServiceModel.Description;
     using System.ServiceModel.Channels;
     using System.Xml.Serialization;
-    using ColumnsAndSecurity;
     using System.Net.Cache;
     using System.Web;
 

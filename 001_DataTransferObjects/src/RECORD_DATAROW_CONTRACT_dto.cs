@@ -6,7 +6,6 @@ generated from GenerateProtoBuffClass for table "record_datarow_contract"
 using System;
 using System.IO;
 using SOLRITRA.SimpleLib;
-using SOLRITRA.SimpleLib.DataSets;
 using ProtoBuf;
 
 namespace DataTransferObjects

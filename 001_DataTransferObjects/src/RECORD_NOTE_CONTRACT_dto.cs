@@ -6,7 +6,6 @@ generated from by DtoProtoClassGenerator::GenerateProtoBuffClass for table "reco
 using System;
 using System.IO;
 using SOLRITRA.SimpleLib;
-using SOLRITRA.SimpleLib.DataSets;
 using ProtoBuf;
 
 namespace DataTransferObjects

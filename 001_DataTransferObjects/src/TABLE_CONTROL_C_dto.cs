@@ -1,8 +1,6 @@
 using System.IO;
 using ProtoBuf;
-using SIS;
 using SOLRITRA.SimpleLib;
-using RMS.DataAccessLayer;
 
 namespace DataTransferObjects
 {

@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using ProtoBuf;
-using SIS;
 using SOLRITRA.SimpleLib;
-using RMS.DataAccessLayer;
 
 namespace DataTransferObjects
 {

@@ -1,6 +1,5 @@
 using System;
 using SOLRITRA.SimpleLib;
-using System.ServiceModel;
 
 namespace SyncAPIGlobalV2
 {

@@ -20,7 +20,7 @@ namespace SyncAPIGlobalV2
         public byte[] Data { get; set; }
 
         public SyncAPIResponseObject ResponseObject { get; set; }
-        public KeySOLRITRA Key { get; set; } = SyncAPISettingsV2.Instance.DefaultPublicKey;
+        public KeyRMS Key { get; set; } = SyncAPISettingsV2.Instance.DefaultPublicKey;
 
         /// <summary>
         /// Status goes in the unencrypted header. For any non-success status only the response code
@@ -102,7 +102,7 @@ namespace SyncAPIGlobalV2
             return wasSuccess;
         }
 
-        public byte[] EncryptData(KeySOLRITRA key, MemoryStream theData)
+        public byte[] EncryptData(KeyRMS key, MemoryStream theData)
         {
             theData.ResetSimpleStream();
 
@@ -110,7 +110,7 @@ namespace SyncAPIGlobalV2
             return Streamer.CookStream(theData, CompressionMode.None, key, IV).ToArray();
         }
 
-        public void DecryptData(KeySOLRITRA key)
+        public void DecryptData(KeyRMS key)
         {
             MemoryStream theData = new MemoryStream(Data);
 

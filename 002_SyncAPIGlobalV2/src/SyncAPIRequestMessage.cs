@@ -19,7 +19,7 @@ namespace SyncAPIGlobalV2
         public string RoutingCode { get; set; }
         public byte[] Data { get; set; }
         public SyncAPIRequestObject RequestObject { get; set; }
-        public KeySOLRITRA Key { get; set; } = SyncAPISettingsV2.Instance.DefaultPublicKey;
+        public KeyRMS Key { get; set; } = SyncAPISettingsV2.Instance.DefaultPublicKey;
 
         public void PackageRequest()
         {
@@ -124,7 +124,7 @@ namespace SyncAPIGlobalV2
             Data = Streamer.ReadByteArray(messageBody);
         }
 
-        public byte[] EncryptData(KeySOLRITRA key, MemoryStream theData)
+        public byte[] EncryptData(KeyRMS key, MemoryStream theData)
         {
             theData.ResetSimpleStream();
 
@@ -136,7 +136,7 @@ namespace SyncAPIGlobalV2
         /// Replaces Data with the decrypted bytes, so call it once per message and only after IV
         /// holds the sender's value.
         /// </summary>
-        public void DecryptData(KeySOLRITRA key)
+        public void DecryptData(KeyRMS key)
         {
             MemoryStream theData = new MemoryStream(Data);
 

@@ -11,5 +11,6 @@ namespace SyncAPIGlobalV2
         Failed = 3,
         TokenExpired = 4,
         PasswordExpired = 5,
+        Unknown = 6,
     } ;
 }

@@ -12,5 +12,8 @@ namespace SyncAPIGlobalV2
         TokenExpired = 4,
         PasswordExpired = 5,
         TimeOut = 6,
+        Unknown = 7,
+        Success = Ok,
+        TimedOut = TimeOut,
     } ;
 }

@@ -11,7 +11,11 @@ namespace SyncAPIGlobalV2
         NormalHandler = 0,
         CacheVersionCheckWEBAPI = 1,
         CacheDownloadWEBAPI = 2,
-        CacheUploadWEBAPI = 3
+        CacheUploadWEBAPI = 3,
+        SyncResponce = NormalHandler,
+        CacheVersionCheck = CacheVersionCheckWEBAPI,
+        CacheDownloadResponse = CacheDownloadWEBAPI,
+        CacheUploadResponse = CacheUploadWEBAPI
 #pragma warning restore 1591
     }
 }

@@ -35,7 +35,7 @@ namespace SOLRITRA.DataObjects
         public BasicFieldDef(FieldName fn, DataTypeRMS datatype, FieldID fieldid = null, int maxlength = 0)
         {
             // An explicit ID of zero is rejected. A missing ID passes this check.
-            if ((uintRMS)fieldid != null && (uintRMS)fieldid == 0)
+            if ((uintSOLRITRA)fieldid != null && (uintSOLRITRA)fieldid == 0)
                 throw new System.Exception("FieldID of Zero is not allowed");
             FieldName = fn;
             DataType = datatype;

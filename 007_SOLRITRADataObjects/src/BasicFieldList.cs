@@ -46,10 +46,10 @@ namespace SOLRITRA.DataObjects
                 FieldID FID = uiPropertyInfo.FieldID;
                 // A property without an ID gets the next generated one. A duplicate ID or name
                 // throws from Dictionary.Add.
-                if ((uintRMS)FID == null)
+                if ((uintSOLRITRA)FID == null)
                 {
                     _iNextFieldID++;
-                    FID = new FieldID((uintRMS)_iNextFieldID);
+                    FID = new FieldID((uintSOLRITRA)_iNextFieldID);
                 }
                 BasicField bfField = new BasicField(uiPropertyInfo.Name, uiPropertyInfo.DataType, FID, uiPropertyInfo.MaxLength);
                 _Fields.Add(bfField);
@@ -103,7 +103,7 @@ namespace SOLRITRA.DataObjects
                 if (bf.FieldID.IsNullOrEmpty())
                 {
                     ++_iNextFieldID;
-                    bf.FieldID = new FieldID((uintRMS)_iNextFieldID);
+                    bf.FieldID = new FieldID((uintSOLRITRA)_iNextFieldID);
                 }
                 _FieldByID.Add(bf.FieldID, bf);
                 _FieldByName.Add(bf.Name, bf);
@@ -173,7 +173,7 @@ namespace SOLRITRA.DataObjects
             int fc = Streamer.ReadUIntVarIntAsInt(ms);
             for (int fi = 0; fi < fc; ++fi)
             {
-                FieldID fID = new FieldID((uintRMS)Streamer.ReadUIntVarIntAsInt(ms));
+                FieldID fID = new FieldID((uintSOLRITRA)Streamer.ReadUIntVarIntAsInt(ms));
                 _FieldByID[fID].ReadFromStream(ms);
             }
         }

@@ -39,7 +39,7 @@ namespace SOLRITRA.DataObjects
             int fc = Streamer.ReadUIntVarIntAsInt(ms);
             for (int fi = 0; fi < fc; ++fi)
             {
-                FieldID fID = new FieldID((uintRMS)Streamer.ReadUIntVarIntAsInt(ms));
+                FieldID fID = new FieldID((uintSOLRITRA)Streamer.ReadUIntVarIntAsInt(ms));
                 BasicField bf = new BasicField(DO_Singleton.Instance.BasicFieldDefByID[fID]);
                 bf.ReadFromStream(ms);
                 if (this._FieldByID.ContainsKey(fID))

@@ -57,8 +57,8 @@ namespace SOLRITRA.DataObjects
         /// Timed-out entries stay in this list, and their Guids are also recorded in
         /// _TimedOutEnumerators.
         /// </summary>
-        protected List<EnumeratorSOLRITRA<T>> _EnumeratorList = new List<EnumeratorSOLRITRA<T>>();
-		protected HashSetSOLRITRA<Guid> _TimedOutEnumerators = new HashSetSOLRITRA<Guid>();
+        protected List<EnumeratorRMS<T>> _EnumeratorList = new List<EnumeratorRMS<T>>();
+		protected HashSetRMS<Guid> _TimedOutEnumerators = new HashSetRMS<Guid>();
 		protected readonly object _LockBoundEnumerable = new object();
 
 		protected List<T> _List;
@@ -122,7 +122,7 @@ namespace SOLRITRA.DataObjects
 				int c = 0;
 				lock (_LockBoundEnumerable)
 				{
-					foreach(EnumeratorSOLRITRA<T> enr in _EnumeratorList)
+					foreach(EnumeratorRMS<T> enr in _EnumeratorList)
 					{
 						if(!_TimedOutEnumerators.Contains(enr.ObjectGuid))
 						{
@@ -142,7 +142,7 @@ namespace SOLRITRA.DataObjects
 			{
 				for (int i = 0; i < _EnumeratorList.Count; i++)
 				{
-					EnumeratorSOLRITRA<T> enr = _EnumeratorList[i];
+					EnumeratorRMS<T> enr = _EnumeratorList[i];
 					if (!_TimedOutEnumerators.Contains(enr.ObjectGuid))
 					{
 						sb.AddToDelimitedString(i.ToString() + ":" + enr.CurrentPos.ToString());
@@ -175,7 +175,7 @@ namespace SOLRITRA.DataObjects
 		/// Returns true whenever no enumerator remains, including when the given one was never
 		/// registered. Refresh runs inside the lock.
 		/// </summary>
-		public bool ReleaseEnumerator(EnumeratorSOLRITRA<T> Enumerator)
+		public bool ReleaseEnumerator(EnumeratorRMS<T> Enumerator)
 		{
 			bool rethand = false;
 			lock(_LockBoundEnumerable)
@@ -199,7 +199,7 @@ namespace SOLRITRA.DataObjects
 		{
 			if (this.ActiveEnumeratorCount > 0)
 			{
-				uint startTick = Simple.TickCountSOLRITRA;
+				uint startTick = Simple.TickCountRMS;
 				while (this.ActiveEnumeratorCount > 0)
 				{
 					System.Threading.Thread.Yield();
@@ -218,7 +218,7 @@ namespace SOLRITRA.DataObjects
 		/// </summary>
 		public IEnumerator<T> GetEnumerator()
 		{
-			EnumeratorSOLRITRA<T> enr = new EnumeratorSOLRITRA<T>(this);
+			EnumeratorRMS<T> enr = new EnumeratorRMS<T>(this);
 			lock (_LockBoundEnumerable)
 			{
 				_EnumeratorList.Add(enr);
@@ -540,7 +540,7 @@ namespace SOLRITRA.DataObjects
 		{
 			if (DataState == DataState.LOADING)
 			{
-				uint startTick = Simple.TickCountSOLRITRA;
+				uint startTick = Simple.TickCountRMS;
 				while (DataState == DataState.LOADING)
 				{
 					Simple.YieldAndSleep(20);
@@ -639,7 +639,7 @@ namespace SOLRITRA.DataObjects
 			if (DataState == DataState.LOADING || this.ActiveEnumeratorCount > 0)
 			{
 				string cAei = GetActiveEnumeratorString();
-				uint startTick = Simple.TickCountSOLRITRA;
+				uint startTick = Simple.TickCountRMS;
 				uint noChangeTick = startTick;
 
 				while (DataState == DataState.LOADING || this.ActiveEnumeratorCount > 0)
@@ -650,7 +650,7 @@ namespace SOLRITRA.DataObjects
 						string n = GetActiveEnumeratorString();
 						if (n != cAei)
 						{
-							noChangeTick = Simple.TickCountSOLRITRA;
+							noChangeTick = Simple.TickCountRMS;
 							cAei = n;
 						}
 						if (Simple.GetElapsedMS(noChangeTick) > 5000)
@@ -662,7 +662,7 @@ namespace SOLRITRA.DataObjects
 							{
 								for (int i = 0; i < _EnumeratorList.Count; i++)
 								{
-									EnumeratorSOLRITRA<T> enr = _EnumeratorList[i];
+									EnumeratorRMS<T> enr = _EnumeratorList[i];
 									if (!_TimedOutEnumerators.Contains(enr.ObjectGuid))
 									{
 										_TimedOutEnumerators.Added(enr.ObjectGuid);
@@ -691,7 +691,7 @@ namespace SOLRITRA.DataObjects
 			{
 				return;
 			}
-			uint startTick = Simple.TickCountSOLRITRA;
+			uint startTick = Simple.TickCountRMS;
 
 			this.WaitForLoadingAndOrEnumerators("InternalRefresh()");
 			StringBuilder sb = new StringBuilder(this.GetType().Name + ".InternalRefresh()");
@@ -724,7 +724,7 @@ namespace SOLRITRA.DataObjects
 				{
 					if (this.SortOptions.Count > 0)
 					{
-						uint sortStart = Simple.TickCountSOLRITRA;
+						uint sortStart = Simple.TickCountRMS;
 						_List.Sort(_SortOptions);
 						needToFire = true;
 						int elapsed = Simple.GetElapsedMS(sortStart);
@@ -923,7 +923,7 @@ namespace SOLRITRA.DataObjects
 			{
                 T retval = default(T);
                 
-				uint startTick = Simple.TickCountSOLRITRA;
+				uint startTick = Simple.TickCountRMS;
 				while (DataState == DataState.LOADING)
 				{
 					lock (_LockBoundEnumerable)
@@ -1250,7 +1250,7 @@ namespace SOLRITRA.DataObjects
 			{
 				T retval = default(T);
 				bool found = false;
-				uint startTick = Simple.TickCountSOLRITRA;
+				uint startTick = Simple.TickCountRMS;
 				while (DataState == DataState.LOADING)
 				{
 					lock (_LockBoundEnumerable)

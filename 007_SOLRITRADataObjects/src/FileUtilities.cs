@@ -244,7 +244,7 @@ namespace SOLRITRA.DataObjects
 
         private PagedFileStreamWriter fsw;
         private PagedFileStreamReaderProvider fsr;
-        private KeySOLRITRA _encryptionKey = null;
+        private KeyRMS _encryptionKey = null;
         private CompressionMode _compressionMode = CompressionMode.Always; // The default is Compressed = true
 
         private FilePackageFiles FPackageFiles = new FilePackageFiles();
@@ -268,7 +268,7 @@ namespace SOLRITRA.DataObjects
         /// Chooses compression Always or Never from ACompressed. The key is always overwritten, so
         /// omitting AKey sets it to null.
         /// </summary>
-        public void InitFilePackage(String AFileName, bool ACompressed = true, KeySOLRITRA AKey = null)
+        public void InitFilePackage(String AFileName, bool ACompressed = true, KeyRMS AKey = null)
         {
             FFileName = AFileName;
             if (ACompressed)

@@ -337,7 +337,7 @@ namespace SOLRITRA.DataObjects
             lock (_LockKeyedList)
             {
 
-                uint start = Simple.TickCountSOLRITRA;
+                uint start = Simple.TickCountRMS;
                 _IndexDictionary.Clear();
                 for (int i = 0; i < this.Count; i++)
                 {

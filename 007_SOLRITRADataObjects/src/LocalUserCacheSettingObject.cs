@@ -26,7 +26,7 @@ namespace SOLRITRA.DataObjects
         /// save cache settings to the storage
         /// </summary>
         /// <param name="path"></param>
-        public void SaveToFile(string path, KeySOLRITRA key)
+        public void SaveToFile(string path, KeyRMS key)
         {
             DataTransferStreamWriter writer = new DataTransferStreamWriter
             {
@@ -45,7 +45,7 @@ namespace SOLRITRA.DataObjects
         /// <param name="filePath"></param>
         /// <param name="key"></param>
         /// <returns></returns>
-        public static LocalUserCacheSettingObject LoadCacheSettingsFromFile(string filePath, KeySOLRITRA key)
+        public static LocalUserCacheSettingObject LoadCacheSettingsFromFile(string filePath, KeyRMS key)
         {
             DataTransferStreamReader reader = new DataTransferStreamReader { Key = key };
             // Needs the same key that SaveToFile used.

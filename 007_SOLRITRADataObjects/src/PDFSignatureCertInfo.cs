@@ -26,7 +26,7 @@ namespace SOLRITRA.DataObjects
         {
 
         }
-        public void SaveToFile(string Path, KeySOLRITRA key)
+        public void SaveToFile(string Path, KeyRMS key)
         {
             DataTransferStreamWriter writer = new DataTransferStreamWriter
             {

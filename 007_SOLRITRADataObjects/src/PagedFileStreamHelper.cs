@@ -15,7 +15,7 @@ namespace SOLRITRA.DataObjects
         /// <summary>
         /// Saves the byte array to named page in file.
         /// </summary>
-        public static bool SaveToPagedFileStream(byte[] AByteArray, string AFileName, string APageName = "rmsdefault", KeySOLRITRA encryptionKey = null, CompressionMode compressionMode = CompressionMode.NONE)
+        public static bool SaveToPagedFileStream(byte[] AByteArray, string AFileName, string APageName = "rmsdefault", KeyRMS encryptionKey = null, CompressionMode compressionMode = CompressionMode.NONE)
         {
             // Stays false unless the page is written and the writer closed without an exception.
             bool ret = false;
@@ -51,7 +51,7 @@ namespace SOLRITRA.DataObjects
         /// <summary>
         /// Returns the bytes of the named page in the file, or null if it could not be read.
         /// </summary>
-        public static byte[] LoadFromPagedFileStream(string AFileName, string APageName = "rmsdefault", KeySOLRITRA _encryptionKey = null)
+        public static byte[] LoadFromPagedFileStream(string AFileName, string APageName = "rmsdefault", KeyRMS _encryptionKey = null)
         {
 
             // Stays null on any failure, including a missing file or page. Callers must handle

@@ -33,9 +33,9 @@ namespace SOLRITRA.DataObjects
 
     }
 
-    public class ConstraintID : uintRMS
+    public class ConstraintID : uintSOLRITRA
     {
-        public ConstraintID(uintRMS uiR) : base(uiR.myuint)
+        public ConstraintID(uintSOLRITRA uiR) : base(uiR.myuint)
         {
         }
 
@@ -49,7 +49,7 @@ namespace SOLRITRA.DataObjects
             {
                 throw new Exception("ConstraintID is never allowed to be less than ZERO");
             }
-            return new ConstraintID((uintRMS)((uint)iValue));
+            return new ConstraintID((uintSOLRITRA)((uint)iValue));
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace SOLRITRA.DataObjects
         /// </summary>
         public static implicit operator ConstraintID(uint uiValue)
         {
-            return new ConstraintID((uintRMS)uiValue);
+            return new ConstraintID((uintSOLRITRA)uiValue);
         }
 
 

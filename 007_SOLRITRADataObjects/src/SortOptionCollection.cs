@@ -42,7 +42,7 @@ namespace SOLRITRA.DataObjects
 
         /// <summary>
         /// Finds the parent's public CollectionView property by reflection. Without that property,
-        /// nothing happens. If the value is not a ListCollectionViewRMS, the cast throws. A null
+        /// nothing happens. If the value is not a ListCollectionViewSOLRITRA, the cast throws. A null
         /// value or a null Parent also throws.
         /// </summary>
         public void RebuildSortDescriptions()
@@ -51,7 +51,7 @@ namespace SOLRITRA.DataObjects
             PropertyInfo collectionViewProperty = Parent.GetType().GetProperty("CollectionView");
             if (collectionViewProperty != null)
             {
-                sortDescriptions = ((ListCollectionViewRMS)collectionViewProperty.GetValue(Parent, null)).SortDescriptions;
+                sortDescriptions = ((ListCollectionViewSOLRITRA)collectionViewProperty.GetValue(Parent, null)).SortDescriptions;
             }
 
             if (sortDescriptions != null)

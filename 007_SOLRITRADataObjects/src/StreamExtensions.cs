@@ -112,7 +112,7 @@ namespace SOLRITRA.DataObjects
         /// </summary>
         public static FieldID ReadFieldID(this Stream s)
         {
-            return new FieldID((uintRMS)Streamer.ReadUIntVarInt(s));
+            return new FieldID((uintSOLRITRA)Streamer.ReadUIntVarInt(s));
         }
 
         /// <summary>

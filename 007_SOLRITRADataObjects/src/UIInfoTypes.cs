@@ -26,7 +26,7 @@ namespace SOLRITRA.DataObjects
         {
         }
 
-        public UIInfoCustomProperty(UIMetaData parent, PropertyName pn, DataTypeSOLRITRA datatype) : base(parent, pn, datatype)
+        public UIInfoCustomProperty(UIMetaData parent, PropertyName pn, DataTypeRMS datatype) : base(parent, pn, datatype)
         {
         }
     }
@@ -38,7 +38,7 @@ namespace SOLRITRA.DataObjects
             uiInfoType = UIInfoType.UIInfoBool;
         }
 
-        public UIInfoBool(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Bool)
+        public UIInfoBool(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Bool)
         {
             uiInfoType = UIInfoType.UIInfoBool;
         }
@@ -52,7 +52,7 @@ namespace SOLRITRA.DataObjects
         public UIInfoBlob(UIMetaData parent, PropertyName pn, BasicFieldDef bfd) : base(parent, pn, bfd)
         { }
 
-        public UIInfoBlob(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Blob)
+        public UIInfoBlob(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Blob)
         { }
     }
     public class UIInfoDate : UIPropertyInfo
@@ -62,7 +62,7 @@ namespace SOLRITRA.DataObjects
             uiInfoType = UIInfoType.UIInfoDate;
         }
 
-        public UIInfoDate(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Date)
+        public UIInfoDate(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Date)
         {
             uiInfoType = UIInfoType.UIInfoDate;
         }
@@ -74,7 +74,7 @@ namespace SOLRITRA.DataObjects
         /// The field's own property name is the from-property; the thru-property is kept
         /// separately.
         /// </summary>
-        public UIInfoDateRange(UIMetaData parent, PropertyName fromProperty, PropertyName thruProperty) : base(parent, fromProperty, DataTypeSOLRITRA.Date)
+        public UIInfoDateRange(UIMetaData parent, PropertyName fromProperty, PropertyName thruProperty) : base(parent, fromProperty, DataTypeRMS.Date)
         {
             uiInfoType = UIInfoType.UIInfoDateRange;
             this.fromProperty = fromProperty;
@@ -94,7 +94,7 @@ namespace SOLRITRA.DataObjects
             uiInfoType = UIInfoType.UIInfoDateTime;
         }
 
-        public UIInfoDateTime(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.DateTime)
+        public UIInfoDateTime(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.DateTime)
         {
             uiInfoType = UIInfoType.UIInfoDateTime;
         }
@@ -110,7 +110,7 @@ namespace SOLRITRA.DataObjects
         /// <summary>
         /// Uses the DateTime data type; only uiInfoType separates it from UIInfoDateTime.
         /// </summary>
-        public UIInfoTimeStamp(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.DateTime)
+        public UIInfoTimeStamp(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.DateTime)
         {
             uiInfoType = UIInfoType.UIInfoTimeStamp;
         }
@@ -122,7 +122,7 @@ namespace SOLRITRA.DataObjects
         {
             uiInfoType = UIInfoType.UIInfoTimeSpan;
         }
-        public UIInfoTimeSpan(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.TimeSpan)
+        public UIInfoTimeSpan(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.TimeSpan)
         {
             uiInfoType = UIInfoType.UIInfoTimeSpan;
         }
@@ -139,7 +139,7 @@ namespace SOLRITRA.DataObjects
         /// MaxLength 18 is set only on this path; the definition-based constructor leaves it at 0
         /// unless it is set later.
         /// </summary>
-        public UIDoubleInfo(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Double)
+        public UIDoubleInfo(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Double)
         {
             uiInfoType = UIInfoType.UIDoubleInfo;
             MaxLength = 18;
@@ -156,7 +156,7 @@ namespace SOLRITRA.DataObjects
         /// <summary>
         /// Passes the Double data type and a MaxLength of 18, the same as UIDoubleInfo.
         /// </summary>
-        public UIInfoDecimal(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Double)
+        public UIInfoDecimal(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Double)
         {
             uiInfoType = UIInfoType.UIInfoDecimal;
             MaxLength = 18;
@@ -172,7 +172,7 @@ namespace SOLRITRA.DataObjects
             uiInfoType = UIInfoType.UIInfoGuid;
         }
 
-        public UIInfoGuid(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Guid)
+        public UIInfoGuid(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Guid)
         {
             uiInfoType = UIInfoType.UIInfoGuid;
         }
@@ -253,7 +253,7 @@ namespace SOLRITRA.DataObjects
         /// uiMetaData must not be null.
         /// </summary>
         public UIInfoGRef(UIMetaData uiMetaData, string referencingTypeName, string referencingPropertyName, string referencedTypeName, string referencedPropertyName, string xrefName)
-            : base(uiMetaData, xrefName + "_guid", DataTypeSOLRITRA.Guid)
+            : base(uiMetaData, xrefName + "_guid", DataTypeRMS.Guid)
         {
             this.XREFName = xrefName;
             this.ReferencingPropertyName = referencingPropertyName;
@@ -283,7 +283,7 @@ namespace SOLRITRA.DataObjects
         /// property needs a BasicFieldDef; ReferencingTableName stays null.
         /// </summary>
         public UIInfoGRef(UIPropertyInfo targetProperty, UIPropertyInfo referencedProperty, PropertyName pn)
-            : base(targetProperty.Parent, pn, DataTypeSOLRITRA.Guid)
+            : base(targetProperty.Parent, pn, DataTypeRMS.Guid)
         {
             this.ReferencingPropertyName = targetProperty.Name;
             this.ReferencedPropertyName = referencedProperty.Name;
@@ -299,7 +299,7 @@ namespace SOLRITRA.DataObjects
             uiInfoType = UIInfoType.UIInfoInt;
         }
 
-        public UIInfoInt(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Int)
+        public UIInfoInt(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Int)
         {
             uiInfoType = UIInfoType.UIInfoInt;
         }
@@ -313,7 +313,7 @@ namespace SOLRITRA.DataObjects
             uiInfoType = UIInfoType.UIInfoLong;
         }
 
-        public UIInfoLong(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Long)
+        public UIInfoLong(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Long)
         {
             uiInfoType = UIInfoType.UIInfoLong;
         }
@@ -324,7 +324,7 @@ namespace SOLRITRA.DataObjects
         public UIInfoSyncVersion(UIMetaData parent, PropertyName pn, BasicFieldDef bfd) : base(parent, pn, bfd)
         {
         }
-        public UIInfoSyncVersion(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.SyncVersion)
+        public UIInfoSyncVersion(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.SyncVersion)
         {
         }
     }
@@ -362,7 +362,7 @@ namespace SOLRITRA.DataObjects
             _bfd = bfd;
         }
 
-        public UIInfoMemo(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Memo)
+        public UIInfoMemo(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Memo)
         {
             uiInfoType = UIInfoType.UIInfoMemo;
         }
@@ -378,7 +378,7 @@ namespace SOLRITRA.DataObjects
         /// <summary>
         /// Glyph fields pass the Int data type.
         /// </summary>
-        public UIInfoGlyph(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.Int)
+        public UIInfoGlyph(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Int)
         {
             uiInfoType = UIInfoType.UIInfoGlyph;
         }
@@ -391,7 +391,7 @@ namespace SOLRITRA.DataObjects
             uiInfoType = UIInfoType.UIInfoString;
         }
 
-        public UIInfoString(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.String)
+        public UIInfoString(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.String)
         {
             uiInfoType = UIInfoType.UIInfoString;
         }
@@ -400,7 +400,7 @@ namespace SOLRITRA.DataObjects
         /// Turns a memo description into a single-line string field, carrying over only the parent,
         /// name, max length and title.
         /// </summary>
-        public UIInfoString(UIInfoMemo uiInfoMemo) : base(uiInfoMemo.Parent, uiInfoMemo.Name, DataTypeSOLRITRA.String)
+        public UIInfoString(UIInfoMemo uiInfoMemo) : base(uiInfoMemo.Parent, uiInfoMemo.Name, DataTypeRMS.String)
         {
             uiInfoType = UIInfoType.UIInfoString;
             MaxLength = uiInfoMemo.MaxLength;
@@ -418,7 +418,7 @@ namespace SOLRITRA.DataObjects
         /// <summary>
         /// Email fields pass the String data type.
         /// </summary>
-        public UIInfoEmail(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeSOLRITRA.String)
+        public UIInfoEmail(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.String)
         {
             uiInfoType = UIInfoType.UIInfoEmail;
         }

@@ -11,7 +11,7 @@ using System.Text;
 using System.Windows;
 
 using SOLRITRA.SimpleLib;
-using DBDictionarySOLRITRA;
+using DBDictionaryRMS;
 
 namespace SOLRITRA.DataObjects
 {
@@ -198,10 +198,10 @@ namespace SOLRITRA.DataObjects
             set 
             { 
                 _dataContext = value;
-                // The first matching test wins, so a context that is both a DataObjectSOLRITRA and
+                // The first matching test wins, so a context that is both a DataObjectRMS and
                 // an IList binds as DATAOBJECT. A context matching none of the three, including
                 // null, keeps the previous binding type.
-                if (_dataContext is DataObjectSOLRITRA) _bindingType = BindingType.DATAOBJECT;
+                if (_dataContext is DataObjectRMS) _bindingType = BindingType.DATAOBJECT;
                 else if (_dataContext is IBoundEnumerable) _bindingType = BindingType.BOUNDENUMERABLE;
                 else if (_dataContext is IList) _bindingType = BindingType.ILIST;
 
@@ -217,7 +217,7 @@ namespace SOLRITRA.DataObjects
         /// UIInfoCustomProperty. ContainsPropertyInfo triggers the property load when the
         /// dictionary is empty.
         /// </summary>
-        public object AddPropertyInfo(string propertyname, DataTypeSOLRITRA dtPassed)
+        public object AddPropertyInfo(string propertyname, DataTypeRMS dtPassed)
         {
             PropertyName pn = propertyname;
             if (ContainsPropertyInfo(pn))
@@ -229,27 +229,27 @@ namespace SOLRITRA.DataObjects
 
             switch (dtPassed)
             {
-                case DataTypeSOLRITRA.BOOL:
+                case DataTypeRMS.BOOL:
                     return new UIInfoBool(this, pn);
-                case DataTypeSOLRITRA.BLOB:
+                case DataTypeRMS.BLOB:
                     return new UIInfoBlob(this, pn);
-                case DataTypeSOLRITRA.DATE:
+                case DataTypeRMS.DATE:
                     return new UIInfoDate(this, pn);
-                case DataTypeSOLRITRA.TIMESTAMP:
+                case DataTypeRMS.TIMESTAMP:
                     return new UIInfoDate(this, pn);
-                case DataTypeSOLRITRA.DOUBLE:
+                case DataTypeRMS.DOUBLE:
                     return new UIDoubleInfo(this, pn);
-                case DataTypeSOLRITRA.GUID:
+                case DataTypeRMS.GUID:
                     return new UIInfoGuid(this, pn);
-                case DataTypeSOLRITRA.INT:
+                case DataTypeRMS.INT:
                     return new UIInfoInt(this, pn);
-                case DataTypeSOLRITRA.LONG:
+                case DataTypeRMS.LONG:
                     return new UIInfoLong(this, pn);
-                case DataTypeSOLRITRA.SYNCVERSION:
+                case DataTypeRMS.SYNCVERSION:
                     return new UIInfoSyncVersion(this, pn);
-                case DataTypeSOLRITRA.MEMO:
+                case DataTypeRMS.MEMO:
                     return new UIInfoMemo(this, pn);
-                case DataTypeSOLRITRA.STRING:
+                case DataTypeRMS.STRING:
                     return new UIInfoString(this, pn);
                 default:
                     return new UIInfoCustomProperty(this, pn, dtPassed);
@@ -287,25 +287,25 @@ namespace SOLRITRA.DataObjects
 
             switch (bfd.DataType)
             {
-                case DataTypeSOLRITRA.BOOL:
+                case DataTypeRMS.BOOL:
                     uiPropertyInfo = new UIInfoBool(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.BLOB:
+                case DataTypeRMS.BLOB:
                     uiPropertyInfo = new UIInfoBlob(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.DATE:
+                case DataTypeRMS.DATE:
                     uiPropertyInfo = new UIInfoDate(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.DECIMAL:
+                case DataTypeRMS.DECIMAL:
                     uiPropertyInfo = new UIInfoDecimal(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.DOUBLE:
+                case DataTypeRMS.DOUBLE:
                     uiPropertyInfo = new UIDoubleInfo(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.TIMESTAMP:
+                case DataTypeRMS.TIMESTAMP:
                     uiPropertyInfo = new UIInfoTimeStamp(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.GUID:
+                case DataTypeRMS.GUID:
                     if (bfd.IsGReference)
                     {
                         uiPropertyInfo = new UIInfoGRef(this, pn, bfd);
@@ -315,19 +315,19 @@ namespace SOLRITRA.DataObjects
                         uiPropertyInfo = new UIInfoGuid(this, pn, bfd);
                     }
                     break;
-                case DataTypeSOLRITRA.INT:
+                case DataTypeRMS.INT:
                     uiPropertyInfo = new UIInfoInt(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.LONG:
+                case DataTypeRMS.LONG:
                     uiPropertyInfo = new UIInfoLong(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.SYNCVERSION:
+                case DataTypeRMS.SYNCVERSION:
                     uiPropertyInfo = new UIInfoSyncVersion(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.MEMO:
+                case DataTypeRMS.MEMO:
                     uiPropertyInfo = new UIInfoMemo(this, pn, bfd);
                     break;
-                case DataTypeSOLRITRA.STRING:
+                case DataTypeRMS.STRING:
                     // EMAIL is tested before length, so an email field stays UIInfoEmail at any
                     // MaxLength. Other strings over 100 become memos, e.g. MaxLength 100 gives
                     // UIInfoString and 101 gives UIInfoMemo.
@@ -365,7 +365,7 @@ namespace SOLRITRA.DataObjects
                 uiPropertyInfo.EditScope = UIEditScope.InsertOnly;
             }
 
-            if (bfd.DataType == DataTypeSOLRITRA.DATE)
+            if (bfd.DataType == DataTypeRMS.DATE)
             {
                 // Fixed month/day/year pattern for every DATE field from the dictionary; a
                 // uipiDataFormat attribute can replace it later in the reflection pass.
@@ -904,20 +904,20 @@ namespace SOLRITRA.DataObjects
 
                         if (pi == null)
                         {
-                            DataTypeSOLRITRA dt = memberInfo.PropertyType. ToDataTypeSOLRITRA(true);
+                            DataTypeRMS dt = memberInfo.PropertyType. ToDataTypeRMS(true);
 
 
                             // Types with no mapping are skipped entirely.
-                            if (dt.Equals(DataTypeSOLRITRA.UNKNOWN))
+                            if (dt.Equals(DataTypeRMS.UNKNOWN))
                             {
                                 continue;
                             }
 
-                            if (dt == DataTypeSOLRITRA.NONE)
+                            if (dt == DataTypeRMS.NONE)
                             {
                                 if (memberInfo.PropertyType == typeof(ImageSOLRITRA))
                                 {
-                                    dt = DataTypeSOLRITRA.IMAGE;
+                                    dt = DataTypeRMS.IMAGE;
                                 }
                                 else
                                 {
@@ -930,7 +930,7 @@ namespace SOLRITRA.DataObjects
 
                             switch (dt)
                             {
-                                case DataTypeSOLRITRA.STRING:
+                                case DataTypeRMS.STRING:
                                     Attribute attr = memberInfo.GetCustomAttribute(typeof(uipiMaxLength));
                                     // Same threshold as dictionary strings: uipiMaxLength 101 or
                                     // more gives a memo, and no attribute gives a plain string.
@@ -943,16 +943,16 @@ namespace SOLRITRA.DataObjects
                                         pi = new UIInfoString(this, memberInfo.Name);
                                     }
                                     break;
-                                case DataTypeSOLRITRA.DECIMAL:
+                                case DataTypeRMS.DECIMAL:
                                     pi = new UIInfoDecimal(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.DOUBLE:
+                                case DataTypeRMS.DOUBLE:
                                     pi = new UIDoubleInfo(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.DATE:
+                                case DataTypeRMS.DATE:
                                     pi = new UIInfoDate(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.TIMESTAMP:
+                                case DataTypeRMS.TIMESTAMP:
                                     attr = memberInfo.GetCustomAttribute(typeof(uipiTimeStamp));
                                     // A TIMESTAMP property is treated as a date unless it carries
                                     // uipiTimeStamp.
@@ -965,34 +965,34 @@ namespace SOLRITRA.DataObjects
                                         pi = new UIInfoDate(this, memberInfo.Name);
                                     }
                                     break;
-                                case DataTypeSOLRITRA.TIMESPAN:
+                                case DataTypeRMS.TIMESPAN:
                                     pi = new UIInfoTimeSpan(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.INT:
+                                case DataTypeRMS.INT:
                                     pi = new UIInfoInt(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.BOOL:
+                                case DataTypeRMS.BOOL:
                                     pi = new UIInfoBool(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.BLOB:
+                                case DataTypeRMS.BLOB:
                                     pi = new UIInfoBlob(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.GUID:
+                                case DataTypeRMS.GUID:
                                     pi = new UIInfoGuid(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.LONG:
+                                case DataTypeRMS.LONG:
                                     pi = new UIInfoLong(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.SYNCVERSION:
+                                case DataTypeRMS.SYNCVERSION:
                                     pi = new UIInfoSyncVersion(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.MEMO:
+                                case DataTypeRMS.MEMO:
                                     pi = new UIInfoMemo(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.GLYPH:
+                                case DataTypeRMS.GLYPH:
                                     pi = new UIInfoGlyph(this, memberInfo.Name);
                                     break;
-                                case DataTypeSOLRITRA.DATASTRUCTURE:
+                                case DataTypeRMS.DATASTRUCTURE:
                                 default:
                                     pi = new UIInfoCustomProperty(this, memberInfo.Name, dt);
                                     break;

@@ -27,7 +27,7 @@ namespace SOLRITRA.DataObjects
 
         bool _IsKeyField;
 
-        DataTypeSOLRITRA _dataType;
+        DataTypeRMS _dataType;
 
         bool _IsRequired;
 
@@ -89,7 +89,7 @@ namespace SOLRITRA.DataObjects
         /// The data source defaults to the parent's, and Date fields get the MM/dd/yyyy format;
         /// FormatCode or attributes applied later may replace it.
         /// </summary>
-        public UIPropertyInfo(UIMetaData parent, PropertyName pn, DataTypeSOLRITRA dt) : base(pn)
+        public UIPropertyInfo(UIMetaData parent, PropertyName pn, DataTypeRMS dt) : base(pn)
         {
             _Parent = parent;
             _PropertyName = pn;
@@ -103,7 +103,7 @@ namespace SOLRITRA.DataObjects
             if (parent != null)
                 DataSource = parent.DataSource;
 
-            if (dt == DataTypeSOLRITRA.Date)
+            if (dt == DataTypeRMS.Date)
                 DataFormat = "{0:MM/dd/yyyy}";
         }
 
@@ -179,7 +179,7 @@ namespace SOLRITRA.DataObjects
             set { _IsKeyField = value; }
         }
 
-        public DataTypeSOLRITRA DataType { get => _dataType; }
+        public DataTypeRMS DataType { get => _dataType; }
 
         public Type PropertyType
         {
@@ -217,7 +217,7 @@ namespace SOLRITRA.DataObjects
             {
                 if (lookupInfo == null && _basicFieldDef != null)
                 {
-                    DBDictionarySOLRITRA.DATA_REFERENCE dr = UIMetaDataUtil.GetDataReference(_basicFieldDef.DataField);
+                    DBDictionaryRMS.DATA_REFERENCE dr = UIMetaDataUtil.GetDataReference(_basicFieldDef.DataField);
                     if (dr == null)
                         return null;
 

@@ -12,29 +12,29 @@ namespace SOLRITRA.SimpleLib
         /// while ReadDynamic reads ints and longs at fixed width. ERROR and any type not listed
         /// throw.
         /// </summary>
-        public static Object ReadByDataType(Stream s, DataTypeSOLRITRA dt)
+        public static Object ReadByDataType(Stream s, DataTypeRMS dt)
         {
             switch (dt)
             {
-                case DataTypeSOLRITRA.BLOB: { return ReadByteArray(s); }
-                case DataTypeSOLRITRA.BOOL: { return Streamer.ReadBool(s); }
-                case DataTypeSOLRITRA.DATE: { return Streamer.ReadDate(s); }
-                case DataTypeSOLRITRA.DATETIME: { return Streamer.ReadDateTime(s); }
-                case DataTypeSOLRITRA.DOUBLE: { return Streamer.ReadDouble(s); }
-                case DataTypeSOLRITRA.DECIMAL: { return Streamer.ReadDecimal(s); }
-                case DataTypeSOLRITRA.DYNAMIC: { return ReadDynamic(s); }
-                case DataTypeSOLRITRA.ERROR: { throw new Exception("DataStream.ReadObjectByDataType() is unable to handle DataType.ERROR"); }
-                case DataTypeSOLRITRA.GUID: { return Streamer.ReadGuid(s); }
-                case DataTypeSOLRITRA.HASH: { return Streamer.ReadHash(s); }
-                case DataTypeSOLRITRA.INT: { return Streamer.ReadIntVarInt(s); }
-                case DataTypeSOLRITRA.KEY: { return Streamer.ReadKey(s); }
-                case DataTypeSOLRITRA.LONG: { return Streamer.ReadLongVarInt(s); }
-                case DataTypeSOLRITRA.MEMO: { return Streamer.ReadString(s); }
-                case DataTypeSOLRITRA.RAW: { return Streamer.ReadByteArray(s); }
-                case DataTypeSOLRITRA.STRING: { return Streamer.ReadString(s); }
-                case DataTypeSOLRITRA.SYNCVERSION: { return Streamer.ReadSyncVersion(s); }
-                case DataTypeSOLRITRA.UINT: { return Streamer.ReaduintSOLRITRA(s); }
-                case DataTypeSOLRITRA.ULONG: { return Streamer.ReadulongSOLRITRA(s); }
+                case DataTypeRMS.BLOB: { return ReadByteArray(s); }
+                case DataTypeRMS.BOOL: { return Streamer.ReadBool(s); }
+                case DataTypeRMS.DATE: { return Streamer.ReadDate(s); }
+                case DataTypeRMS.DATETIME: { return Streamer.ReadDateTime(s); }
+                case DataTypeRMS.DOUBLE: { return Streamer.ReadDouble(s); }
+                case DataTypeRMS.DECIMAL: { return Streamer.ReadDecimal(s); }
+                case DataTypeRMS.DYNAMIC: { return ReadDynamic(s); }
+                case DataTypeRMS.ERROR: { throw new Exception("DataStream.ReadObjectByDataType() is unable to handle DataType.ERROR"); }
+                case DataTypeRMS.GUID: { return Streamer.ReadGuid(s); }
+                case DataTypeRMS.HASH: { return Streamer.ReadHash(s); }
+                case DataTypeRMS.INT: { return Streamer.ReadIntVarInt(s); }
+                case DataTypeRMS.KEY: { return Streamer.ReadKey(s); }
+                case DataTypeRMS.LONG: { return Streamer.ReadLongVarInt(s); }
+                case DataTypeRMS.MEMO: { return Streamer.ReadString(s); }
+                case DataTypeRMS.RAW: { return Streamer.ReadByteArray(s); }
+                case DataTypeRMS.STRING: { return Streamer.ReadString(s); }
+                case DataTypeRMS.SYNCVERSION: { return Streamer.ReadSyncVersion(s); }
+                case DataTypeRMS.UINT: { return Streamer.ReaduintSOLRITRA(s); }
+                case DataTypeRMS.ULONG: { return Streamer.ReadulongSOLRITRA(s); }
                 default: { throw new Exception("DataStream.ReadByDataType() is unable to handle DataType:" + dt.ToString()); }
             }
         }
@@ -87,96 +87,96 @@ namespace SOLRITRA.SimpleLib
         {
             if (value == null)
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.NULLVALUE);
+                Streamer.WriteInt32(s, (int)DataTypeRMS.NULLVALUE);
             }
             else if(value is int)
             {
                 // In this tagged format an int is fixed-width Int32 and a long uses WriteLong, not
                 // the var-int forms that ReadByDataType expects.
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.INT );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.INT );
                 Streamer.WriteInt32(s, (int)value );
             }
             else if (value is double)
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.DOUBLE );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.DOUBLE );
                 Streamer.WriteDouble(s, (double)value);
             }
             else if (value is decimal )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.DECIMAL);
+                Streamer.WriteInt32(s, (int)DataTypeRMS.DECIMAL);
                 Streamer.WriteDecimal(s, (decimal)value );
             }        
             else if (value is Blob )
             { 
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.BLOB );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.BLOB );
                 DataStream.WriteBlob (s, (Blob)value );
             }
             else if (value is Date )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.DATE );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.DATE );
                 Streamer.WriteDate (s, (Date)value );
             }
             else if (value is DateTime )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.DATETIME);
+                Streamer.WriteInt32(s, (int)DataTypeRMS.DATETIME);
                 Streamer.WriteDateTime(s, (DateTime)value );
             }
             else if (value is string )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.STRING );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.STRING );
                 Streamer.WriteString(s, (string)value );
             }
-            else if (value is KeySOLRITRA )
+            else if (value is KeyRMS )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.KEY );
-                Streamer.WriteKey(s, (KeySOLRITRA)value );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.KEY );
+                Streamer.WriteKey(s, (KeyRMS)value );
             }
             else if (value is Hash )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.HASH );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.HASH );
                 Streamer.WriteHash (s, (Hash)value );
             }
             else if (value is System.Guid )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.GUID );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.GUID );
                 Streamer.WriteGuid(s, (System.Guid)value );
             }
             else if (value is long )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.LONG );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.LONG );
                 Streamer.WriteLong(s, (long)value );
             }
             else if (value is Memo)
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.MEMO);
+                Streamer.WriteInt32(s, (int)DataTypeRMS.MEMO);
                 DataStream.WriteMemo(s, (Memo)value );
             }
             else if (value is bool)
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.BOOL );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.BOOL );
                 Streamer.WriteBool(s, (bool)value );
             }
             else if (value is SyncID )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.SYNCID );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.SYNCID );
                 // A SyncID travels as its string form, and ReadDynamic rebuilds it from that
                 // string.
                 Streamer.WriteString(s, (string)(SyncID)value );
             }
             else if (value is byte[] )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.BYTEARRAY );
+                Streamer.WriteInt32(s, (int)DataTypeRMS.BYTEARRAY );
                 Streamer.WriteByteArray(s, (byte[])value );
             }
             else if (value is string[] )
             {
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.STRINGARRAY);
+                Streamer.WriteInt32(s, (int)DataTypeRMS.STRINGARRAY);
                 Streamer.WriteStringArray(s, (string[])value);
             }
             else if ((value is System.Collections.Generic.List<string>))
             {
                 // a generic List<string> is sent as a string[].
-                Streamer.WriteInt32(s, (int)DataTypeSOLRITRA.STRINGARRAY);
+                Streamer.WriteInt32(s, (int)DataTypeRMS.STRINGARRAY);
                 // The list is copied to an array under the same STRINGARRAY tag, so it reads back
                 // as a string[], not a List<string>.
                 string[] pLine = ((System.Collections.Generic.List<string>) value).ToArray();
@@ -195,63 +195,63 @@ namespace SOLRITRA.SimpleLib
         {
             // The tag is a fixed Int32, as written by WriteDynamic. Any value is cast into the
             // enum, and one with no case below falls through to Crash.
-            DataTypeSOLRITRA type = (DataTypeSOLRITRA)Streamer.ReadInt32(s);
+            DataTypeRMS type = (DataTypeRMS)Streamer.ReadInt32(s);
             switch (type)
             {
-                case DataTypeSOLRITRA.NULLVALUE:
+                case DataTypeRMS.NULLVALUE:
                     {
                         return null;
                     }
 
-                case DataTypeSOLRITRA.INT:
+                case DataTypeRMS.INT:
                     {
                         return Streamer.ReadInt32(s);
                     }
-                case DataTypeSOLRITRA.LONG:
+                case DataTypeRMS.LONG:
                     {
                         return Streamer.ReadLong(s);
                     }
-                case DataTypeSOLRITRA.DOUBLE:
+                case DataTypeRMS.DOUBLE:
                     {
                         return Streamer.ReadDouble(s);
                     }
-                case DataTypeSOLRITRA.DECIMAL:
+                case DataTypeRMS.DECIMAL:
                     {
                         return Streamer.ReadDecimal(s);
                     }
-                case DataTypeSOLRITRA.DATE:
+                case DataTypeRMS.DATE:
                     {
                         return Streamer.ReadDateTime(s);
                     }
-                case DataTypeSOLRITRA.DATETIME:
+                case DataTypeRMS.DATETIME:
                     {
                         return Streamer.ReadDateTime(s);
                     }
-                case DataTypeSOLRITRA.STRING:
+                case DataTypeRMS.STRING:
                     {
                         return Streamer.ReadString(s);
                     }
-                case DataTypeSOLRITRA.BOOL:
+                case DataTypeRMS.BOOL:
                     {
                         return Streamer.ReadBool(s);
                     }
-                case DataTypeSOLRITRA.SYNCID:
+                case DataTypeRMS.SYNCID:
                     {
                         return new SyncID(Streamer.ReadString(s));
                     }
-                case DataTypeSOLRITRA.HASH:
+                case DataTypeRMS.HASH:
                     {
                         return Streamer.ReadHash(s);
                     }
-                case DataTypeSOLRITRA.BYTEARRAY:
+                case DataTypeRMS.BYTEARRAY:
                     {
                         return Streamer.ReadByteArray(s);
                     }
-                case DataTypeSOLRITRA.GUID:
+                case DataTypeRMS.GUID:
                     {
                         return Streamer.ReadGuid(s);
                     }
-                case DataTypeSOLRITRA.STRINGARRAY:
+                case DataTypeRMS.STRINGARRAY:
                     {
                         return Streamer.ReadStringArray(s);
                     }

@@ -21,6 +21,14 @@ namespace SOLRITRA.SimpleLib
 		/// <summary>
 		/// Data resides on the mobile local database.
 		/// </summary>
-		Divergent
+		Divergent,
+		AllSites,
+		Team,
+		Archive,
+		ProjectSubset,
+		DISTRICT,
+		CONTRACT,
+		SYSTEM,
+		NONE
 	}
 }

@@ -71,6 +71,9 @@ namespace SOLRITRA.SimpleLib
         CEFMSConnectionValidationFailed = 58,
         CEFMSCleanupNoContractMatch = 59,
         DistrictAccessClosed = 60,
-        DistrictAccessReadOnly = 61
+        DistrictAccessReadOnly = 61,
+        Admitted = 62,
+        BufferComplete = 63,
+        Error = 64
     }
 }

@@ -12,7 +12,7 @@ namespace SOLRITRA.SimpleLib
 
         public InitVector IV { get; set; }
         public long RawSourceLength { get; set; }
-        public KeySOLRITRA Key        { get; set; }
+        public KeyRMS Key        { get; set; }
         public MemoryStream SourceStream;
         public Hash SourceStreamHash { get; set; }
         public DataTransferCode TransferCode { get; set; }
@@ -24,7 +24,7 @@ namespace SOLRITRA.SimpleLib
 
         #region File Operations
 
-        public void ReadFromFile(string fileName, KeySOLRITRA key)
+        public void ReadFromFile(string fileName, KeyRMS key)
         {
             // SourceDescription is set only here. ReadFromStream passes it to the hash check, so
             // from a plain stream it keeps any earlier value.
@@ -59,7 +59,7 @@ namespace SOLRITRA.SimpleLib
             SourceStreamHash = Streamer.ReadHash(transferStream);
         }
 
-        public void ReadFromStream(Stream transferStream, KeySOLRITRA key)
+        public void ReadFromStream(Stream transferStream, KeyRMS key)
         {
             // Afterwards the stream sits just past the header, where the cooked portion begins.
             ReadMetaDataFromStream(transferStream);

@@ -14,7 +14,7 @@ namespace SOLRITRA.SimpleLib
 		// parameters that must be set by caller    
 		public InitVector IV { get; set; }
         public long RawSourceLength { get; set; }
-        public KeySOLRITRA Key { get; set; }
+        public KeyRMS Key { get; set; }
         public MemoryStream TransferStream;
         public MemoryStream SourceStream;
         public Hash SourceStreamHash { get; set; }
@@ -54,7 +54,7 @@ namespace SOLRITRA.SimpleLib
         /// Each call rebuilds TransferStream with a fresh IV, so two writes of the same source give
         /// different output.
         /// </summary>
-        public void Write(MemoryStream sourceStream, KeySOLRITRA key)
+        public void Write(MemoryStream sourceStream, KeyRMS key)
         {
             SourceStream = sourceStream;
             Key = key;
@@ -65,10 +65,10 @@ namespace SOLRITRA.SimpleLib
         /// The bytes returned by EncryptPkcs1 replace the source. The hash and the reader's
         /// SourceStream then cover those bytes, not the original ones.
         /// </summary>
-        public void Write(MemoryStream sourceStream, KeySOLRITRA key, RSACng cryptoProvider)
+        public void Write(MemoryStream sourceStream, KeyRMS key, RSACng cryptoProvider)
         {
             // encrypt the source data with the crypto provider before passing it to the primary function
-            sourceStream = MemoryStreamProvider.Instance.GetMemoryStream(SOLRITRACrypto.EncryptPkcs1(cryptoProvider, sourceStream.ToArray() ));
+            sourceStream = MemoryStreamProvider.Instance.GetMemoryStream(RMSCrypto.EncryptPkcs1(cryptoProvider, sourceStream.ToArray() ));
             Write(sourceStream, key);
         }
 

@@ -35,6 +35,30 @@ namespace SOLRITRA.SimpleLib
         STRINGARRAY = 24,
         ENUM = 25,
         UIGLYPH = 26,
-        IGNORE = 999
+        NUMBER = 27,
+        NONE = 28,
+        IMAGE = 29,
+        DATASTRUCTURE = 30,
+        DateTimeNullable = 31,
+        IGNORE = 999,
+
+        // Other spellings of the same types.
+        UNKNOWN = ERROR,
+        Bool = BOOL, BOOLEAN = BOOL,
+        Blob = BLOB, blob = BLOB,
+        Date = DATE, date = DATE,
+        DateTime = DATETIME, datetime = DATETIME, TIMESTAMP = DATETIME,
+        Double = DOUBLE, FLOAT = DOUBLE,
+        Guid = GUID, guid = GUID, ROWID = GUID,
+        Int = INT, INTEGER = INT, sint = INT,
+        Long = LONG,
+        SyncVersion = SYNCVERSION,
+        Memo = MEMO,
+        String = STRING, str = STRING, VARCHAR = STRING,
+        bin32 = UINT,
+        money = DECIMAL,
+        TimeSpan = TIMESPAN,
+        OBJECT = BYTEARRAY,
+        GLYPH = UIGLYPH
     }
 }

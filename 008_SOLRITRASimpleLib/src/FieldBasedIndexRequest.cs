@@ -7,6 +7,6 @@ public class FieldBasedIndexRequest : Attribute
     public readonly FieldID FieldID;
     public FieldBasedIndexRequest(int fID)
     {
-        FieldID = new FieldID((uintRMS)fID);
+        FieldID = new FieldID((uintSOLRITRA)fID);
     }
 }

@@ -16,6 +16,19 @@ namespace SOLRITRA.SimpleLib
         QUANTITY,
         UNIT_PRICE,
         EMAIL,
-        DATE_AND_TIME
+        DATE_AND_TIME,
+        GENERATED,
+        STRING,
+
+        // Other spellings of the same codes.
+        CURR = CURRENCY_LOCAL,
+        CURRENCY = CURRENCY_LOCAL,
+        ALPH = LOGICAL,
+        CURR_ALPH = INT_NOFORMAT,
+        Numeric = INT_NOFORMAT,
+        PERCENTAGE = PERCENT,
+        QTY = QUANTITY,
+        UP = UNIT_PRICE,
+        UI_DATE = DATE_AND_TIME
     }
 }

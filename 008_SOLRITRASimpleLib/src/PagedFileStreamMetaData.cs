@@ -4,7 +4,7 @@ namespace SOLRITRA.SimpleLib
 {
     public class PagedFileStreamMetaData
     {
-        public KeySOLRITRA EncryptionKey { get; set; }
+        public KeyRMS EncryptionKey { get; set; }
 		public InitVector EncryptionIV { get; set; }
         public CompressionMode CompressMode { get; set; }
 

@@ -58,7 +58,7 @@ namespace SOLRITRA.SimpleLib
 
         protected string fileName = "";
         private bool disposed = false;
-        private KeySOLRITRA encryptionKey;
+        private KeyRMS encryptionKey;
         private InitVector encryptionIV;
         private bool encrypted;
         private int pagedFileStreamVersion;
@@ -106,7 +106,7 @@ namespace SOLRITRA.SimpleLib
         /// The trailer is read here. A key is only needed for encrypted files and is dropped if the
         /// file says it is not encrypted.
         /// </summary>
-        public PagedFileStreamReaderProvider(string fileName, KeySOLRITRA _encryptionKey = null)
+        public PagedFileStreamReaderProvider(string fileName, KeyRMS _encryptionKey = null)
         {
             this.fileName = fileName;
             this.encryptionKey = _encryptionKey;
@@ -335,7 +335,7 @@ namespace SOLRITRA.SimpleLib
                     // end, so shorter files are rejected.
                     if (file_stream.Length < LEGACY_OFFSET + PRE_TRAILER_SIZE)
                     {
-                        throw new SOLRITRAPagedFileStreamException($"Paged File Stream is too short to contain a trailer: Length = {file_stream.Length}, " +
+                        throw new RMSPagedFileStreamException($"Paged File Stream is too short to contain a trailer: Length = {file_stream.Length}, " +
                             $"minimum = {LEGACY_OFFSET + PRE_TRAILER_SIZE}, FileName = {fileName}");
                     }
                     file_stream.Position = file_stream.Length - offset;
@@ -343,7 +343,7 @@ namespace SOLRITRA.SimpleLib
                 }
                 if (pagedFileStreamVersion < 1 || pagedFileStreamVersion > MaxFileStreamVersion)
                 {
-                    throw new SOLRITRAPagedFileStreamException($"Paged File Stream may be corrupt: PagedFileStreamVersion = {pagedFileStreamVersion}, HashVersion = {hashVersion}, Offset = {offset}");
+                    throw new RMSPagedFileStreamException($"Paged File Stream may be corrupt: PagedFileStreamVersion = {pagedFileStreamVersion}, HashVersion = {hashVersion}, Offset = {offset}");
                 }
                 // The hash and IV follow the version directly, in the order the writer's Close
                 // emits them.
@@ -526,7 +526,7 @@ namespace SOLRITRA.SimpleLib
                         }
                         if (inputFileStream.Read(bytes, 0, bytesToRead) != bytesToRead)
                         {
-                            throw new SOLRITRAPagedFileStreamException("Failed to read expected number of bytes in DuplicateToStream");
+                            throw new RMSPagedFileStreamException("Failed to read expected number of bytes in DuplicateToStream");
                         }
                         outputFileStream.Write(bytes, 0, bytesToRead);
                         totalBytesRead += bytesToRead;

@@ -115,7 +115,7 @@ namespace SOLRITRA.SimpleLib
         private List<PagedFileStreamBookMark> pendingBookMarkList = new List<PagedFileStreamBookMark>();
         private List<PagedFileStreamBookMark> bookMarkList = new List<PagedFileStreamBookMark>();
         private Dictionary<string, PagedFileStreamBookMark> bookMarkDictionary = new Dictionary<string, PagedFileStreamBookMark>();
-        KeySOLRITRA encryptionKey;
+        KeyRMS encryptionKey;
         InitVector encryptionIV;
         CompressionMode compressMode;
         bool encrypt;
@@ -128,12 +128,12 @@ namespace SOLRITRA.SimpleLib
         /// <summary>
         /// Each writer makes a new IV; DuplicateForAppend replaces it with the source file's IV.
         /// </summary>
-        public PagedFileStreamWriter(string fileName, CompressionMode _compressionMode, KeySOLRITRA _encryptionKey = null)
+        public PagedFileStreamWriter(string fileName, CompressionMode _compressionMode, KeyRMS _encryptionKey = null)
         {
             WriterInit(fileName, _compressionMode, _encryptionKey);
         }
 
-        private void WriterInit(string fileName, CompressionMode _compressionMode, KeySOLRITRA _encryptionKey = null)
+        private void WriterInit(string fileName, CompressionMode _compressionMode, KeyRMS _encryptionKey = null)
         {
             encryptionKey = _encryptionKey;
             encrypt = encryptionKey != null;
@@ -428,8 +428,7 @@ namespace SOLRITRA.SimpleLib
                 finalLength = fileStream.Length;
                 fileStream.Flush();
 
-                var field = typeof(FileStream).GetField("_handle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                SafeFileHandle safeFileHandle = (SafeFileHandle)field.GetValue(fileStream.FileStream);
+                SafeFileHandle safeFileHandle = fileStream.FileStream.SafeFileHandle;
                 safeFileHandle.Close();
 
                 fileStream.Close();

@@ -7,6 +7,11 @@ namespace SOLRITRA.SimpleLib
         /// </summary>
         NOTSET,
         GOV,
-        KTR
+        KTR,
+        None = NOTSET,
+        Unknown = NOTSET,
+        Gov = GOV,
+        Governmental = GOV,
+        Ktr = KTR
     }
 }

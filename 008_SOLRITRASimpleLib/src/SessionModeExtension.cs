@@ -3,19 +3,6 @@ using System.IO;
 
 namespace SOLRITRA.SimpleLib
 {
-    /// <summary>
-    /// Session mode used to identify connection with CEFMS
-    /// </summary>
-    public enum SessionMode
-    {
-        /// <summary>
-        /// None comes first, so default(SessionMode) is None.
-        /// </summary>
-        None,
-        GOV,
-        KTR
-    }
-
     public static class SessionModeExtension
     {
         /// <summary>

@@ -11,7 +11,7 @@ namespace SOLRITRA.SimpleLib
 	/// The first member of each enum has value 0 and is what an unset field holds.
 	/// </summary>
 	public enum ConstraintResultCode { Failed, Success, AutoInsertCollision, ManualInsertCollision, UpdateCollision, RelinkableInsertCollision };
-	public enum CompressionMode { Uncompressed, LZMA, ZLib };
+	public enum CompressionMode { Uncompressed, LZMA, ZLib, Obfuscated, None = Uncompressed, NONE = Uncompressed, Never = Uncompressed, Always = ZLib };
 	public enum CacheVersionTypes { AllTypes, PatchGroup, Notification };
 	public enum CEFMSAliasType { None, Production, Test, Local, RDE };
 	public enum AuthenticationResult { NoResult, Cancel, Success, NoCardInserted, DifferentCardInserted, InvocationFailed, UserRecordNotFound, UserAccountLocked, PasswordExpired, InvalidPassword, InvalidProvider };

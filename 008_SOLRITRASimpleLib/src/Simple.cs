@@ -333,9 +333,9 @@ namespace SOLRITRA.SimpleLib
 
         public static Guid DefaultPublicGuid => HexConvert.FromHexToGuid("63566E44FD8A485EB95F325D3CEC7295");
 
-        public static KeyRMS DefaultPublicKey => (KeyRMS)HexConvert.FromHex("REPLACE_WITH_DEFAULT_PUBLIC_KEY_HEX");
+        public static KeyRMS DefaultPublicKey => (KeyRMS)HexConvert.FromHex("0000000000000000000000000000000000000000000000000000000000000000");
 
-        public static Guid DefaultPublicToken => HexConvert.FromHexToGuid("REPLACE_WITH_DEFAULT_PUBLIC_TOKEN_HEX");
+        public static Guid DefaultPublicToken => HexConvert.FromHexToGuid("00000000000000000000000000000000");
 
         public static bool GuidNotNullOrEmpty(Guid guidValue) =>
             !guidValue.Equals(null) && !guidValue.Equals(Guid.Empty) && !guidValue.Equals(ERROR_GUID);
@@ -439,7 +439,7 @@ namespace SOLRITRA.SimpleLib
         public static DateTime GetDateFromLong(long time)
         {
             DateTime date = epoch;
-            date = date.Add(TimeSpan.FromSeconds(time));
+            date = date.Add(TimeSpan.FromMilliseconds(time));
             return date.ToLocalTime();
         }
 
@@ -1442,7 +1442,7 @@ namespace SOLRITRA.SimpleLib
         }
 
         //used by SQL table, proc & trigger generators
-        public static void AddToDelimitedString(StringBuilder sb, string sAdding)
+        public static void AddToDelimitedString(this StringBuilder sb, string sAdding)
         {
             // Commas go only between items: adding "a" then "b" to an empty builder gives "a,b". A
             // builder that already holds text gets a leading comma before the first addition.

@@ -69,7 +69,7 @@ namespace SOLRITRA.SimpleLib
             Streamer.WriteHash(ms, value);
         }
 
-        public static void Write(this Stream ms, KeySOLRITRA value)
+        public static void Write(this Stream ms, KeyRMS value)
         {
             Streamer.WriteKey(ms, value);
         }
@@ -96,7 +96,7 @@ namespace SOLRITRA.SimpleLib
         {
             return Streamer.ReadDouble(ms);
         }
-        public static KeySOLRITRA ReadKeyStream(this Stream ms)
+        public static KeyRMS ReadKeyStream(this Stream ms)
         {
             return Streamer.ReadKey(ms);
         }

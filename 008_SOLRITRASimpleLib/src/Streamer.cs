@@ -80,7 +80,7 @@ namespace SOLRITRA.SimpleLib
          byte[] guidBytes = guid.GuidToNormalByteArray();
          // Byte order comes from GuidToNormalByteArray, and ReadGuid must undo it with
          // NormalByteArrayToGuid.
-         s.Write(guidBytes, 0, FieldConstants.GUID_SIZE_BYTES);
+         s.Write(guidBytes, 0, Constants.GUID_SIZE);
       }
       public static void WriteExpandoObject(Stream s, ExpandoObject expando)
       {
@@ -133,7 +133,7 @@ namespace SOLRITRA.SimpleLib
       {
          WriteByteArray(s, (byte[]) hash);
       }
-      public static void WriteKey(Stream s, KeySOLRITRA key)
+      public static void WriteKey(Stream s, KeyRMS key)
       {
          // Exactly 32 bytes with no length prefix. ReadKey reads back exactly 32.
          s.Write((byte[]) key, 0, 32);
@@ -200,7 +200,7 @@ namespace SOLRITRA.SimpleLib
       public static Guid ReadGuid(Stream s)
       {
          byte[] guidBytes;
-         guidBytes = ReadBytes(s, FieldConstants.GUID_SIZE_BYTES);
+         guidBytes = ReadBytes(s, Constants.GUID_SIZE);
          return (guidBytes.NormalByteArrayToGuid());
       }
 
@@ -208,9 +208,9 @@ namespace SOLRITRA.SimpleLib
       {
          return(new Hash(ReadByteArray(s)));
       }
-      public static KeySOLRITRA ReadKey(Stream s)
+      public static KeyRMS ReadKey(Stream s)
       {
-         return (new KeySOLRITRA(ReadBytes(s, 32)));
+         return (new KeyRMS(ReadBytes(s, 32)));
       }
       public static InitVector ReadInitVector(Stream s)
       {
@@ -462,7 +462,7 @@ namespace SOLRITRA.SimpleLib
       ///////////////////////////////////////////////////////////
       public static MemoryStream CookStream(MemoryStream rawStream,
                                      CompressionMode compressMode,
-                                     KeySOLRITRA encryptionKey,
+                                     KeyRMS encryptionKey,
                                      InitVector initVector)
       {
          rawStream.Seek(0, SeekOrigin.Begin); // ALWAYS pass it in at beginning
@@ -519,7 +519,7 @@ namespace SOLRITRA.SimpleLib
       }
       public static MemoryStream RawStream(MemoryStream cookedStream,
                                      CompressionMode compressMode,
-                                     KeySOLRITRA encryptionKey,
+                                     KeyRMS encryptionKey,
                                      InitVector initVector)
       {
          cookedStream.Seek(0, SeekOrigin.Begin);
@@ -558,7 +558,7 @@ namespace SOLRITRA.SimpleLib
       }
       public static MemoryStream RawMemoryStream(MemoryStream cookedStream,
                                      CompressionMode compressMode,
-                                     KeySOLRITRA encryptionKey,
+                                     KeyRMS encryptionKey,
                                      InitVector initVector)
       {
          // Same steps as RawStream, but the result is always a stream from MemoryStreamProvider,

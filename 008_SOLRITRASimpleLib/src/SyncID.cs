@@ -11,7 +11,7 @@ namespace SOLRITRA.SimpleLib
     /// values reach _SyncID unchecked.
     /// </summary>
     [ProtoBuf.ProtoContract(SkipConstructor = true)]
-    public class SyncID : TypeRMS
+    public class SyncID : TypeSOLRITRA
     {
         /// <summary>
         /// Wire tag 1 identifies this field in serialized data; changing it stops existing data
@@ -378,7 +378,7 @@ namespace SOLRITRA.SimpleLib
         {
             get
             {
-                if (this.SyncGroup == SyncGroup.System)
+                if (this.SyncGroup == SyncGroup.SYSTEM)
                 {
                     return "S0";    //there is no System for system based syncid's
                 }

@@ -20,12 +20,12 @@ namespace SOLRITRA.SimpleLib
         /// <summary>
         /// Same pattern as ToSQL: ERROR is reached only if Crash returns.
         /// </summary>
-        public virtual DataTypeSOLRITRA DataType
+        public virtual DataTypeRMS DataType
         {
             get
             {
                 StandardExceptionHandler.Crash("TypeSOLRITRA.DataType not implemented for descendent of TypeSOLRITRA");
-                return DataTypeSOLRITRA.ERROR;
+                return DataTypeRMS.ERROR;
             }
         }
 
@@ -132,11 +132,11 @@ namespace SOLRITRA.SimpleLib
         }
 
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.STRING);
+                return (DataTypeRMS.STRING);
             }
         }
 
@@ -251,11 +251,11 @@ namespace SOLRITRA.SimpleLib
             return (!(usA == usB));
         }
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.STRING);
+                return (DataTypeRMS.STRING);
             }
         }
 
@@ -322,7 +322,7 @@ namespace SOLRITRA.SimpleLib
             return (_Value.ToString());
         }
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
@@ -587,11 +587,11 @@ namespace SOLRITRA.SimpleLib
 
         // TypeSOLRITRA Specific Stuff:
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.STRING);
+                return (DataTypeRMS.STRING);
             }
         }
 

@@ -15,7 +15,7 @@ namespace SOLRITRA.SimpleLib
         /// The initializer runs before the constructor body, which always overwrites it, so a Memo
         /// holds exactly the value passed, null included.
         /// </summary>
-        public readonly string myMemo = (string)DataTypeSOLRITRA.MEMO.GetDefaultValue();
+        public readonly string myMemo = (string)DataTypeRMS.MEMO.GetDefaultValue();
 
         public Memo(string value)
         {
@@ -61,11 +61,11 @@ namespace SOLRITRA.SimpleLib
 
         }
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.MEMO);
+                return (DataTypeRMS.MEMO);
             }
         }
 
@@ -95,6 +95,8 @@ namespace SOLRITRA.SimpleLib
         {
             _myVersion = myVersion;
         }
+
+        public static SyncVersion Zero => new SyncVersion(0);
 
         /// <summary>
         /// Unchecked in the default context: versions above long.MaxValue come out negative, so
@@ -198,11 +200,11 @@ namespace SOLRITRA.SimpleLib
 
         }
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.SYNCVERSION);
+                return (DataTypeRMS.SYNCVERSION);
             }
         }
 
@@ -614,11 +616,11 @@ namespace SOLRITRA.SimpleLib
 
         }
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.UINT);
+                return (DataTypeRMS.UINT);
             }
         }
 
@@ -832,11 +834,11 @@ namespace SOLRITRA.SimpleLib
         /// <summary>
         /// Reports UINT, the same tag uintSOLRITRA uses.
         /// </summary>
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.UINT);
+                return (DataTypeRMS.UINT);
             }
         }
 
@@ -855,7 +857,7 @@ namespace SOLRITRA.SimpleLib
         /// Always overwritten by the constructor, so a null array is kept and Length then throws
         /// NullReferenceException.
         /// </summary>
-        public readonly byte[] myBlob = (byte[])DataTypeSOLRITRA.BLOB.GetDefaultValue();
+        public readonly byte[] myBlob = (byte[])DataTypeRMS.BLOB.GetDefaultValue();
 
         public Blob(byte[] value)
         {
@@ -885,11 +887,11 @@ namespace SOLRITRA.SimpleLib
             return (sb.ToString());
         }
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.BLOB);
+                return (DataTypeRMS.BLOB);
             }
         }
 
@@ -965,11 +967,11 @@ namespace SOLRITRA.SimpleLib
 
         }
 
-        public override DataTypeSOLRITRA DataType
+        public override DataTypeRMS DataType
         {
             get
             {
-                return (DataTypeSOLRITRA.DATE);
+                return (DataTypeRMS.DATE);
             }
         }
 

@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows;
 using Microsoft.Win32;
-using RMS.Common;
 
 namespace SOLRITRA.SimpleLib.FileSupport
 {

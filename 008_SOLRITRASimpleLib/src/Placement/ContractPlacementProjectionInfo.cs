@@ -1,4 +1,3 @@
-using SOLRITRA.Common.Protobuf;
 using ProtoBuf;
 using System;
 using System.IO;
