@@ -34,6 +34,13 @@ namespace SOLRITRA.SimpleLib
                 ZipZLib(source, dest);
                 return;
             }
+            if (mode == CompressionMode.Obfuscated)
+            {
+                // ZLib, then every byte inverted, so the data reads neither as plain text nor as zlib.
+                ZipZLib(source, dest);
+                InvertBytes(dest, dest);
+                return;
+            }
             throw new NotImplementedException("Unknown compression mode: " + mode);
         }
 
@@ -52,6 +59,13 @@ namespace SOLRITRA.SimpleLib
             if (mode == CompressionMode.ZLib)
             {
                 UnzipZLib(source, dest);
+                return;
+            }
+            if (mode == CompressionMode.Obfuscated)
+            {
+                MemoryStream zlib = new MemoryStream();
+                InvertBytes(source, zlib);
+                UnzipZLib(zlib, dest);
                 return;
             }
 
@@ -182,6 +196,20 @@ namespace SOLRITRA.SimpleLib
             if (sSource.Position != startposition) sSource.Position = startposition;
 
             return newlength;
+        }
+        /// <summary>
+        /// Writes every byte of source, from position 0, inverted into dest from position 0.
+        /// Source and dest may be the same stream.
+        /// </summary>
+        private static void InvertBytes(Stream source, Stream dest)
+        {
+            source.Position = 0;
+            byte[] bytes = new byte[source.Length];
+            ReadWindow(source, bytes);
+            for (int i = 0; i < bytes.Length; i++) bytes[i] = (byte)~bytes[i];
+            dest.Position = 0;
+            dest.Write(bytes, 0, bytes.Length);
+            dest.Position = 0;
         }
         /// <summary>
         /// A logic structure used by compression methods to figure out the size of a buffer to use when iterating over the stream.

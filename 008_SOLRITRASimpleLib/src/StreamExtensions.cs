@@ -22,6 +22,16 @@ namespace SOLRITRA.SimpleLib
             Streamer.WriteInt32(ms, value);
         }
 
+        public static void WriteCount(this Stream ms, int count)
+        {
+            DataStream.WriteCount(ms, count);
+        }
+
+        public static void WriteFieldID(this Stream ms, FieldID fieldID)
+        {
+            DataStream.WriteFieldID(ms, fieldID);
+        }
+
         public static void Write(this Stream ms, long value)
         {
             Streamer.WriteLong(ms, value);
