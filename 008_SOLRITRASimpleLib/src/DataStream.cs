@@ -255,6 +255,18 @@ namespace SOLRITRA.SimpleLib
                     {
                         return Streamer.ReadStringArray(s);
                     }
+                case DataTypeRMS.KEY:
+                    {
+                        return Streamer.ReadKey(s);
+                    }
+                case DataTypeRMS.MEMO:
+                    {
+                        return new Memo(Streamer.ReadString(s));
+                    }
+                case DataTypeRMS.BLOB:
+                    {
+                        return new Blob(Streamer.ReadByteArray(s));
+                    }
             }
             // If Crash returns, the caller gets null, which looks the same as a NULLVALUE that was
             // written.

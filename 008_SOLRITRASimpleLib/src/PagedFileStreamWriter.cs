@@ -215,7 +215,7 @@ namespace SOLRITRA.SimpleLib
                         pendingBookMarkList.Add(bookMark);
                     }
                     //need to load last page as our current memory stream buffer.
-                    memoryStream = pagedFileStreamReaderProvider.ReadPageAsStream(lastPage);
+                    memoryStream = MemoryStreamProvider.Instance.GetMemoryStream(pagedFileStreamReaderProvider.ReadPageAsStream(lastPage).ToArray());
                     //seek to end of memory stream as appends are all that's allowed.
                     memoryStream.Position = memoryStream.Length;
                 }
@@ -427,9 +427,6 @@ namespace SOLRITRA.SimpleLib
                 state = PagedFileStreamWriterState.Closed;
                 finalLength = fileStream.Length;
                 fileStream.Flush();
-
-                SafeFileHandle safeFileHandle = fileStream.FileStream.SafeFileHandle;
-                safeFileHandle.Close();
 
                 fileStream.Close();
 

@@ -443,7 +443,7 @@ namespace SOLRITRA.SimpleLib
             return date.ToLocalTime();
         }
 
-        public static long GetLongFromDate(DateTime date) => Convert.ToInt64((date - epoch).TotalMilliseconds);
+        public static long GetLongFromDate(DateTime date) => Convert.ToInt64((date.ToUniversalTime() - epoch).TotalMilliseconds);
 
         public static DateTime? GetDateFromMobileLong(long time)
         {
@@ -765,7 +765,7 @@ namespace SOLRITRA.SimpleLib
 
         }
 
-        public static string FullExceptionText(Exception exception)
+        public static string FullExceptionText(this Exception exception)
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("EXCEPTION Error Message: " + exception.Message);

@@ -706,12 +706,12 @@ namespace SOLRITRA.SimpleLib
          // 150, 3 gives -2 and 1 gives -1.
          if ((lValue & 0x01) == 0)
          {
-            lValue >>= 1;
+            lValue = (long)((ulong)lValue >> 1);
             oValue = lValue;
          }
          else
          {
-            lValue = -1 * ((lValue >> 1) + 1);
+            lValue = -1 * ((long)((ulong)lValue >> 1) + 1);
             oValue = lValue;
 
          }
@@ -738,7 +738,7 @@ namespace SOLRITRA.SimpleLib
       {
          // Same zigzag mapping as WriteIntVarInt, over all 64 bits. Read it back with
          // ReadLongVarInt.
-         writeVarint((value << 1) ^ (value >> 63), s);
+         writeVarint((ulong)((value << 1) ^ (value >> 63)), s);
       }
 
       #endregion
