@@ -57,7 +57,8 @@ namespace DBDictionaryRMS
                             defaultValue = "Generate";
                         break;
                     case DataTypeRMS.DATETIME:
-                        if (defaultString.ToUpper().Contains("CURRENT_TIMESTAMP"))
+                        // DATE columns with the "DT" format come here too, defaulting to SYSDATE.
+                        if (defaultString.ToUpper().Contains("CURRENT_TIMESTAMP") || defaultString.ToUpper().Contains("SYSDATE"))
                             defaultValue = "Generate";
                         break;
                     case DataTypeRMS.ROWID:
@@ -82,6 +83,7 @@ namespace DBDictionaryRMS
                         defaultValue = defaultString.ToUpper().Contains("Y");
                         break;
                     case DataTypeRMS.VARCHAR:
+                    case DataTypeRMS.MEMO:
                         defaultValue = Simple.StripQuotes(defaultString);
                         break;
                     case DataTypeRMS.DECIMAL:
