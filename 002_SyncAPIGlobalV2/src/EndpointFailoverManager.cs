@@ -74,7 +74,7 @@ namespace SyncAPIGlobalV2 {
       // The due flags are decided under the lock. Each probe runs outside it, so a 5-second
       // timeout does not block other callers.
       if (cpcDue) {
-        bool cpcAlive = TestActiveApiEndpoint("https://sync-cpc.example/rms3/api/serverinvoke0005/ActiveAPI");
+        bool cpcAlive = TestActiveApiEndpoint(SyncAPISettingsV2.CPCBaseUrl + "serverinvoke0005/ActiveAPI");
         lock (healthLock) {
           // The cooldown is measured from the end of the probe, not its start.
           lastCpcCheckUtc = DateTime.UtcNow;
@@ -83,7 +83,7 @@ namespace SyncAPIGlobalV2 {
       }
 
       if (wpcDue) {
-        bool wpcAlive = TestActiveApiEndpoint("https://sync-wpc.example/rms3/api/serverinvoke0005/ActiveAPI");
+        bool wpcAlive = TestActiveApiEndpoint(SyncAPISettingsV2.WPCBaseUrl + "serverinvoke0005/ActiveAPI");
         lock (healthLock) {
           lastWpcCheckUtc = DateTime.UtcNow;
           ApplyHealthResult(wpcAlive, ref wpcHealth, ref wpcConsecutiveFailures);
@@ -135,7 +135,7 @@ namespace SyncAPIGlobalV2 {
       CheckHealth();
 
       lock (healthLock) {
-        return (currentPreferredCenter == WPC) ? "https://sync-wpc.example/rms3/api/" : "https://sync-cpc.example/rms3/api/";
+        return (currentPreferredCenter == WPC) ? SyncAPISettingsV2.WPCBaseUrl : SyncAPISettingsV2.CPCBaseUrl;
       }
     }
 
@@ -147,11 +147,11 @@ namespace SyncAPIGlobalV2 {
       if (string.IsNullOrEmpty(uri)) {
         return null;
       }
-      if (uri.Contains("sync-cpc")) {
-        return uri.Replace("sync-cpc", "sync-wpc");
+      if (uri.Contains(SyncAPISettingsV2.CPCMarker)) {
+        return uri.Replace(SyncAPISettingsV2.CPCMarker, SyncAPISettingsV2.WPCMarker);
       }
-      if (uri.Contains("sync-wpc")) {
-        return uri.Replace("sync-wpc", "sync-cpc");
+      if (uri.Contains(SyncAPISettingsV2.WPCMarker)) {
+        return uri.Replace(SyncAPISettingsV2.WPCMarker, SyncAPISettingsV2.CPCMarker);
       }
       return null;
     }
@@ -163,10 +163,10 @@ namespace SyncAPIGlobalV2 {
       if (string.IsNullOrEmpty(uri)) {
         return Unknown;
       }
-      if (uri.Contains("sync-cpc")) {
+      if (uri.Contains(SyncAPISettingsV2.CPCMarker)) {
         return CPC;
       }
-      if (uri.Contains("sync-wpc")) {
+      if (uri.Contains(SyncAPISettingsV2.WPCMarker)) {
         return WPC;
       }
       return Unknown;

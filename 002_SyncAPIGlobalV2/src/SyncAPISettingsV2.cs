@@ -73,8 +73,6 @@ namespace SyncAPIGlobalV2
 		public const string RDEDevelopmentVideoInfoUpdateURI = "https://dev-web.example/rms3/api/videosapi/";
 
 		public const string ProductionMobileSyncURI = "https://syncapicpc.example/rms3/api/serverinvokeMobile0001/";
-		public const string ProductionStabWPCSyncURI = "https://syncapiwpc.example/rms3/api/serverinvoke0005/";
-		public const string ProductionStabCPCSyncURI = "https://syncapicpc.example/rms3/api/serverinvoke0005/";
 		public const string ProductionStabWPCPatchURI = "https://syncapiwpc.example/rms3/api/patchserver0003/";
 		public const string ProductionStabCPCPatchURI = "https://syncapicpc.example/rms3/api/patchserver0003/";
 		public const string ProductionSRPURI = "https://syncapicpc.example/rms3/api/srp0001/";
@@ -95,6 +93,15 @@ namespace SyncAPIGlobalV2
 		// Host fragments of the two centers
 		public const string CPCHostFragment = "syncapicpc";
 		public const string WPCHostFragment = "syncapiwpc";
+
+		// The appSettings keys RMSApiCPCBaseUrl and RMSApiWPCBaseUrl (".../api/") point the two centers
+		// elsewhere, e.g. at this machine; the configured base then also marks its center in a URI.
+		public static readonly string CPCBaseUrl = System.Configuration.ConfigurationManager.AppSettings["RMSApiCPCBaseUrl"] ?? ProductionCPCBaseUrl;
+		public static readonly string WPCBaseUrl = System.Configuration.ConfigurationManager.AppSettings["RMSApiWPCBaseUrl"] ?? ProductionWPCBaseUrl;
+		public static readonly string CPCMarker = System.Configuration.ConfigurationManager.AppSettings["RMSApiCPCBaseUrl"] ?? CPCHostFragment;
+		public static readonly string WPCMarker = System.Configuration.ConfigurationManager.AppSettings["RMSApiWPCBaseUrl"] ?? WPCHostFragment;
+		public static readonly string ProductionStabWPCSyncURI = WPCBaseUrl + "serverinvoke0005/";
+		public static readonly string ProductionStabCPCSyncURI = CPCBaseUrl + "serverinvoke0005/";
 
 		public const string ProductionCPCActiveApiUrl = "https://syncapicpc.example/rms3/api/serverinvoke0005/ActiveAPI";
 		public const string ProductionWPCActiveApiUrl = "https://syncapiwpc.example/rms3/api/serverinvoke0005/ActiveAPI";

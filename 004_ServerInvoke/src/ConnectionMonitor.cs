@@ -36,13 +36,19 @@ namespace ServerInvoke
         {
         }
 
-        public string SyncUri = "https://sync-api.example/rms3/api/syncV2/";
-        public string TimeUri = "https://sync-api.example/rms3/api/syncV2/timestring";
-        public string ServerStatusUri = "https://sync-api.example/rms3/api/serverV2/serverstatus";
+        /// <summary>
+        /// The sync V2 API base (".../api/") comes from the appSettings key RMSSyncApiBaseUrl when
+        /// the program's config file sets it.
+        /// </summary>
+        private static readonly string ApiBaseUrl = System.Configuration.ConfigurationManager.AppSettings["RMSSyncApiBaseUrl"] ?? "https://sync-api.example/rms3/api/";
+
+        public string SyncUri = ApiBaseUrl + "syncV2/";
+        public string TimeUri = ApiBaseUrl + "syncV2/timestring";
+        public string ServerStatusUri = ApiBaseUrl + "serverV2/serverstatus";
         public string D1StatusUri = "https://sync-api-alt.example/rms3/api/connectiontest/?resource=d1";
-        public string CRMSStatusUri = "https://sync-api.example/rms3/api/connectiontest/?resource=crms";
-        public string ConnectionTestUri = "https://sync-api.example/rms3/api/connectiontest/?resource=";
-        public string ServerDetailStatusUri = "https://sync-api.example/rms3/api/serverV2/testserverconnection";
+        public string CRMSStatusUri = ApiBaseUrl + "connectiontest/?resource=crms";
+        public string ConnectionTestUri = ApiBaseUrl + "connectiontest/?resource=";
+        public string ServerDetailStatusUri = ApiBaseUrl + "serverV2/testserverconnection";
 
         ConnectionMonitor()
         {

@@ -9,6 +9,8 @@ namespace ServerInvoke
         AwaitingResult,
         ProcessingResult,
         Successful,
-        Failed
+        Failed,
+        InProgress,
+        Completed
     }
 }
