@@ -299,6 +299,8 @@ namespace RMS.Tests
             Assert.Equal(guid.FormatGuidToString(), HexConvert.ToHex(guid));
             Assert.Equal(guid, HexConvert.FromHexToGuid("00112233445566778899aabbccddeeff"));
             Assert.Equal("a?b", TextConvert.ReplaceInvalidXmlChars("a\u0001b"));
+            Assert.Equal("This String IS INTERESTING", "ThisString_IS_INTERESTING".PropertyNameToTitle());
+            Assert.Equal("This Strin G", "thisStrinG".PropertyNameToTitle());
 
             Assert.Equal("RFI-0042", Simple.GetNextIDFromBaseID("RFI-0041", FormatDictionary.GovernmentRequestForInformationParameters()));
             Assert.Equal("E1G00001", Simple.GetNextIDFromBaseID("", FormatDictionary.GOVChecksParameters("E1")));

@@ -4,10 +4,6 @@ using System.CodeDom;
 using System.Diagnostics;
 using System.Linq;
 
-// SimpleLib includes
-using SimpleLib;                            // String util functions
-using RR = ResourcesRMS.Resource_RMS;
-
 namespace SOLRITRA.DataObjects
 {
     // These enums are inlcuded only because they are C++ enums being mapped to C#.

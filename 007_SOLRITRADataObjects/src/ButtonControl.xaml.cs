@@ -10,7 +10,13 @@ namespace SOLRITRA.DataObjects
     {
         public string TitleText { get; set; }
         public int buttonWidth { get; set; }
-        public Action<TextBox> ButtonAction { get; set; }
+        // Held as a Delegate so that this class loads where WPF cannot (Mono); the property is the same.
+        Delegate _buttonAction;
+        public Action<TextBox> ButtonAction
+        {
+            get { return (Action<TextBox>)_buttonAction; }
+            set { _buttonAction = value; }
+        }
 
         public CustomMemoButton(string titleText, int buttonWidth, Action<TextBox> buttonAction)
         {

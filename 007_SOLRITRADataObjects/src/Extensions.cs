@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using SOLRITRA.DataObjects;
+using SOLRITRA.SimpleLib;
 
 namespace SOLRITRA.DataObjects
 {
@@ -12,6 +13,12 @@ namespace SOLRITRA.DataObjects
             value = value.Insert(StartIndex, theReplacement);
             value = value.Remove(StartIndex +1, 1);
             return value;
+        }
+
+        public static bool IsNullOrEmpty(this FieldID value)
+        {
+            // Generated IDs start at 1, so 0 is an unset ID.
+            return value == null || value.myuint == 0;
         }
     }
 }

@@ -546,7 +546,7 @@ namespace SOLRITRA.DataObjects
                 StandardLogger.LogException(e);
                 // Failures are shown in a message box as well as logged; the message box blocks
                 // until it is dismissed.
-                MessageBox.Show(Simple.FullExceptionText(e));
+                ShowException(e);
                 ret = false;
             }
             finally
@@ -560,6 +560,16 @@ namespace SOLRITRA.DataObjects
             return ret;
         }
 
+
+        /// <summary>
+        /// Kept apart so that ExtractFullFolder runs where WPF cannot load (Mono): the message box
+        /// is only resolved when a failure is shown.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void ShowException(Exception e)
+        {
+            MessageBox.Show(Simple.FullExceptionText(e));
+        }
 
         /// <summary>
         /// The trailing separator stops "C:\out" from accepting "C:\output\x". Case is ignored, as

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace SOLRITRA.DataObjects
 {
     /// <summary>
@@ -6,5 +8,12 @@ namespace SOLRITRA.DataObjects
     public interface IComparerRMS
     {
         void Add(SortOption soPassed);
+    }
+
+    /// <summary>
+    /// The typed comparer handed to List&lt;T&gt;.Sort.
+    /// </summary>
+    public interface IComparerRMS<T> : IComparerRMS, IComparer<T>
+    {
     }
 }

@@ -6,7 +6,8 @@ namespace SOLRITRA.DataObjects
 {
     public class ImageSOLRITRA
     {
-        protected BitmapImage _BitmapImage;
+        // Held as an object so that this class loads where WPF cannot (Mono).
+        protected object _BitmapImage;
 
         public ImageSOLRITRA(BitmapImage bmi)
         {
@@ -26,7 +27,7 @@ namespace SOLRITRA.DataObjects
                 if (_ByteArray == null)
                 {
                     JpegBitmapEncoder enc = new JpegBitmapEncoder();
-                    enc.Frames.Add(BitmapFrame.Create(_BitmapImage));
+                    enc.Frames.Add(BitmapFrame.Create((BitmapImage)_BitmapImage));
                     using (MemoryStream ms = MemoryStreamProvider.Instance.GetMemoryStream())
                     {
                         enc.Save(ms);

@@ -46,6 +46,31 @@ namespace SOLRITRA.DataObjects
         {
             return this[fID.ToInt()];
         }
+
+        /// <summary>
+        /// Field values the object holds itself, such as Local fields, keyed by field id.
+        /// </summary>
+        protected BasicFields _BasicFields = new BasicFields();
+
+        /// <summary>
+        /// A field not yet held reads as null. Setting one adds it from its definition in
+        /// DO_Singleton.
+        /// </summary>
+        public virtual object this[int iFieldID]
+        {
+            get
+            {
+                BasicField bf = _BasicFields.FindField((FieldID)iFieldID);
+                return bf == null ? null : bf.Value;
+            }
+            set
+            {
+                FieldID fID = iFieldID;
+                if (!_BasicFields.ContainsField(fID))
+                    _BasicFields.Add(new BasicField(DO_Singleton.Instance.BasicFieldDefByID[fID]));
+                _BasicFields[fID].Value = value;
+            }
+        }
         #endregion
 
         #region NotifyTransactionPropertyChanged

@@ -333,7 +333,13 @@ namespace SOLRITRA.DataObjects
     {
         public string MemoLookupButtonText { get; set; }
 
-        public Action<TextBox> MemoLookupAction { get; set; }
+        // Held as a Delegate so that this class loads where WPF cannot (Mono); the property is the same.
+        Delegate _memoLookupAction;
+        public Action<TextBox> MemoLookupAction
+        {
+            get { return (Action<TextBox>)_memoLookupAction; }
+            set { _memoLookupAction = value; }
+        }
 
         public CustomMemoButton CustomMemoButton { get; set; }
 

@@ -283,7 +283,7 @@ namespace SOLRITRA.DataObjects
                                                      "  ObjectBinding already has a PropertyInfo for that PropertyName");
             }
 
-            dynamic uiPropertyInfo;
+            UIPropertyInfo uiPropertyInfo;
 
             switch (bfd.DataType)
             {
@@ -351,8 +351,8 @@ namespace SOLRITRA.DataObjects
                     break;
             }
 
-            // These assignments bind at run time against the concrete subtype. A subtype without
-            // one of these members throws RuntimeBinderException here.
+            // Typed as UIPropertyInfo rather than dynamic, so these bind at compile time and also
+            // run where WPF cannot load (Mono).
             uiPropertyInfo.FieldID = bfd.FieldID;
             uiPropertyInfo.FormatCode = bfd.FormatCode;
             uiPropertyInfo.MaxLength = bfd.MaxLength;
@@ -376,8 +376,8 @@ namespace SOLRITRA.DataObjects
             uiPropertyInfo.DataColumnSpan = -1;
             uiPropertyInfo.RowSpan = -1;
 
-            // Dispatches at run time to the UIPropertyInfo overload. It uses Dictionary.Add, so a
-            // name registered meanwhile throws.
+            // Goes to the UIPropertyInfo overload. It uses Dictionary.Add, so a name registered
+            // meanwhile throws.
             AddPropertyInfo(uiPropertyInfo);
 
             return uiPropertyInfo;
@@ -416,7 +416,7 @@ namespace SOLRITRA.DataObjects
             if (_propertyInfos.Count == 0) EnsurePropertiesLoaded();
 
             PropertyName pn = propertyname;
-            dynamic uiPropertyInfo = null;
+            UIPropertyInfo uiPropertyInfo = null;
 
             if (_propertyInfos.ContainsKey(pn))
             {
@@ -448,7 +448,7 @@ namespace SOLRITRA.DataObjects
                 // later calls return the same placeholder without another message.
                 // Application.Current must implement IDeveloperMessage or the cast throws.
                 string logSFEMsg = "Property: " + propertyname + " not implemented by Client Data Object: " + ManagedType.Name;
-                ((IDeveloperMessage)Application.Current).SendDeveloperMessage(logSFEMsg, true);
+                SendDeveloperMessage(logSFEMsg);
 
                 uiPropertyInfo = new UIInfoString(this, pn);
                 _propertyInfos[pn] = uiPropertyInfo;
@@ -457,6 +457,15 @@ namespace SOLRITRA.DataObjects
             return uiPropertyInfo;
         }
 
+        /// <summary>
+        /// Kept apart so that GetUIPI runs where WPF cannot load (Mono): Application is only
+        /// resolved when a message is sent.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void SendDeveloperMessage(string logSFEMsg)
+        {
+            ((IDeveloperMessage)Application.Current).SendDeveloperMessage(logSFEMsg, true);
+        }
 
         /// <summary>
         /// Each typed getter has the same contract: an unknown name yields the UIInfoString

@@ -41,7 +41,13 @@ namespace SOLRITRA.DataObjects
         public double RequestedControlWidth;
         public double AbsoluteControlWidth;
 
-        public System.Windows.Data.UpdateSourceTrigger UpdateSourceTriggerOverride { get; set; }
+        // Held as an int so that this class loads where WPF cannot (Mono); the property is the same.
+        int _updateSourceTriggerOverride;
+        public System.Windows.Data.UpdateSourceTrigger UpdateSourceTriggerOverride
+        {
+            get { return (System.Windows.Data.UpdateSourceTrigger)_updateSourceTriggerOverride; }
+            set { _updateSourceTriggerOverride = (int)value; }
+        }
 
         /// <summary>
         /// Takes the data type and government-only flag from the field definition, so bfd must not

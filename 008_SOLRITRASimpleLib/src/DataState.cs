@@ -8,6 +8,8 @@ namespace SOLRITRA.SimpleLib
 	{
 		LOADING,
 		DONE,
-		ERROR
+		ERROR,
+		READY = DONE,
+		Requesting = LOADING
 	}
 }

@@ -55,7 +55,7 @@ namespace SOLRITRA.SimpleLib
         SyncVersion = SYNCVERSION,
         Memo = MEMO,
         String = STRING, str = STRING, VARCHAR = STRING,
-        bin32 = UINT,
+        bin32 = DOUBLE,
         money = DECIMAL,
         TimeSpan = TIMESPAN,
         OBJECT = BYTEARRAY,

@@ -7,6 +7,7 @@ namespace SOLRITRA.SimpleLib
         /// </summary>
         DATA,
         REFERENCE,
-        REFGUID      
+        REFGUID,
+        Local
     }
 }

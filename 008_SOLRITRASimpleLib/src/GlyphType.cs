@@ -10,6 +10,8 @@ namespace SOLRITRA.SimpleLib
         RedArrow,
         GreenCheck,
         YellowCheck,
-        RedX
+        RedX,
+        StatusHelp,
+        StatusOK
     }
 }

@@ -9,6 +9,7 @@ namespace SOLRITRA.SimpleLib
         SERVER,
         LOCAL,
         TEMP,
-        NONE
+        NONE,
+        Reserved
     }
 }

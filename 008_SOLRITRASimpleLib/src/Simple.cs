@@ -1163,7 +1163,10 @@ namespace SOLRITRA.SimpleLib
                 }
                 else if (char.IsUpper(c))
                 {
-                    yield return ' ';
+                    // A capital starts a word only after a lower-case letter or digit: "ThisString"
+                    // gives "This String" and "THIS" stays "THIS".
+                    if (prev != ' ' && !char.IsUpper(prev))
+                        yield return ' ';
                     yield return char.ToUpper(c);
                 }
                 else if (prev == ' ')

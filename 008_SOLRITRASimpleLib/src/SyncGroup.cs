@@ -21,6 +21,10 @@ namespace SOLRITRA.SimpleLib
       public const int NONE     = 8;
       public const int SELLANO    = 9;
       public const int SPECIAL  = 10;
+      public const int R4000    = DISTRICT;
+      public const int R8000    = DISTRICT;
+      public const int K8000    = KTR;
+      public const int X00000   = NONE;
 
       private static readonly Dictionary<int, string> syncGroupNames = new Dictionary<int, string>
                                                                        {

@@ -141,7 +141,7 @@ namespace SOLRITRA.SimpleLib
     public static class WeakDelegateUtil
     {
 
-        public static NotifyCollectionChangedEventHandler MakeWeakCollectionChangedHandler(NotifyCollectionChangedEventHandler delegateToWrap, INotifyCollectionChanged sourceCollection)
+        public static NotifyCollectionChangedEventHandler MakeWeakCollectionChangedHandler(this NotifyCollectionChangedEventHandler delegateToWrap, INotifyCollectionChanged sourceCollection)
         {
             // The unsubscribe callback captures the source, so the wrapper holds the source
             // strongly and the subscriber only weakly. After the subscriber is collected, the next
@@ -149,7 +149,7 @@ namespace SOLRITRA.SimpleLib
             return WeakDelegate<System.Collections.Specialized.NotifyCollectionChangedEventHandler>.MakeWeakDelegate(delegateToWrap, wrappedHandler => { sourceCollection.CollectionChanged -= wrappedHandler; });
         }
 
-        public static System.ComponentModel.PropertyChangedEventHandler MakeWeakPropertyChangedHandler(System.ComponentModel.PropertyChangedEventHandler delegateToWrap, System.ComponentModel.INotifyPropertyChanged sourceProperty)
+        public static System.ComponentModel.PropertyChangedEventHandler MakeWeakPropertyChangedHandler(this System.ComponentModel.PropertyChangedEventHandler delegateToWrap, System.ComponentModel.INotifyPropertyChanged sourceProperty)
         {
             // Same pattern; the wrapper removes itself from PropertyChanged.
             return WeakDelegate<System.ComponentModel.PropertyChangedEventHandler>.MakeWeakDelegate(delegateToWrap, wrappedHandler => { sourceProperty.PropertyChanged -= wrappedHandler; });
@@ -162,7 +162,7 @@ namespace SOLRITRA.SimpleLib
         }
 
 
-        public static EventHandler MakeWeakEventHandler(EventHandler delegateToWrap, IDataState sourceCommand)
+        public static EventHandler MakeWeakEventHandler(this EventHandler delegateToWrap, IDataState sourceCommand)
         {
             // Same pattern; the wrapper removes itself from DataStateChanged.
             return WeakDelegate<EventHandler>.MakeWeakDelegate(delegateToWrap, wrappedHandler => { sourceCommand.DataStateChanged -= wrappedHandler; });
@@ -183,9 +183,18 @@ namespace SOLRITRA.SimpleLib
         /// </summary>
         public static void RemoveHandlerFromWeakWrappedEvent<THandlerType>(ref THandlerType weakEvent, Delegate handlerToRemove) where THandlerType : class
         {
-            if (weakEvent != null)
+            RemoveHandlerFromWeakWrappedEvent(ref weakEvent, handlerToRemove, weakEvent != null ? ((Delegate)(object)weakEvent).GetInvocationList() : null);
+        }
+
+        /// <summary>
+        /// The same, over the caller's snapshot of the event's invocation list (null when none is
+        /// attached). Returns true when a handler was removed.
+        /// </summary>
+        public static bool RemoveHandlerFromWeakWrappedEvent<THandlerType>(ref THandlerType weakEvent, Delegate handlerToRemove, Delegate[] invocationList) where THandlerType : class
+        {
+            if (weakEvent != null && invocationList != null)
             {
-                foreach (Delegate currentHandler in ((Delegate)(object)weakEvent).GetInvocationList())
+                foreach (Delegate currentHandler in invocationList)
                 {
                     if (currentHandler.Target is WeakDelegate<THandlerType>.IGetWrappedDelegateInfo)
                     {
@@ -196,7 +205,7 @@ namespace SOLRITRA.SimpleLib
                             // returns a new delegate without that entry, or null when it was the
                             // last one.
                             weakEvent = (THandlerType)weakEvent.GetType().GetMethod("RemoveImpl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(weakEvent, new object[] { currentHandler });
-                            return;
+                            return true;
                         }
                     }
                     else
@@ -205,11 +214,12 @@ namespace SOLRITRA.SimpleLib
                         if (currentHandler == handlerToRemove)
                         {
                             weakEvent = (THandlerType)weakEvent.GetType().GetMethod("RemoveImpl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(weakEvent, new object[] { currentHandler });
-                            return;
+                            return true;
                         }
                     }
                 }
             }
+            return false;
         }
     }
 
