@@ -349,14 +349,14 @@ namespace RMSLauncher
                 return false;
             }
             this.busyIndicator.IsBusy = false;
-            if (await this.CheckForLauncherUpdate())
-            {
-                return false;
-            }
             if (this.patchControlList == null)
             {
                 this.AddStatusText("Error - Encountered a null patchcontrol list");
                 this.LaunchHighestLocalVersionAvailable();
+                return false;
+            }
+            if (await this.CheckForLauncherUpdate())
+            {
                 return false;
             }
             if (isProduction)

@@ -9,6 +9,7 @@ using System.Windows.Markup;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
+using GridViewColumn = Telerik.Windows.Controls.GridViewColumn;
 
 
 namespace RMSLauncher

@@ -51,12 +51,18 @@ namespace SyncAPIClientV2
 
 
         /// <summary>
+        /// The API base comes from the appSettings key RMSSyncApiBaseUrl (".../api/") when the
+        /// program's config file sets it.
+        /// </summary>
+        private static readonly string ApiBaseUrl = System.Configuration.ConfigurationManager.AppSettings["RMSSyncApiBaseUrl"] ?? "https://api.example/rms3/api/";
+
+        /// <summary>
         /// FillResponse reads SyncUri on every call, so changing it affects the next request.
         /// </summary>
-        public string SyncUri = "https://api.example/rms3/api/syncV2/";
-        public string TimeUri = "https://api.example/rms3/api/syncV2/timestring";
-        public string ServerStatusUri = "https://api.example/rms3/api/serverV2/serverstatus";
-        public string ServerDetailStatusUri = "https://api.example/rms3/api/serverV2/testserverconnection";
+        public string SyncUri = ApiBaseUrl + "syncV2/";
+        public string TimeUri = ApiBaseUrl + "syncV2/timestring";
+        public string ServerStatusUri = ApiBaseUrl + "serverV2/serverstatus";
+        public string ServerDetailStatusUri = ApiBaseUrl + "serverV2/testserverconnection";
 
         /// <summary>
         /// This one lock guards the token, request counter, byte counters, auth flag and connection
@@ -302,6 +308,8 @@ namespace SyncAPIClientV2
             mh.RequestObject = requestObject;
             mh.Key = this.SessionKey;
             mh.Token = this.SessionToken;
+            // The processing site the request is meant for, sent in the clear header.
+            mh.RoutingCode = SyncAPISettingsV2.Instance.ProcessingSite ?? SyncAPISettingsV2.Instance.DefaultProcessingSite;
             mh.PackageRequest();
             MemoryStream streamRead = new MemoryStream(mh.Data);
             streamRead.Position = 0;
@@ -340,6 +348,7 @@ namespace SyncAPIClientV2
                     msTransferDone = System.Environment.TickCount;
                     syncRequestInfo.msWait = msTransferDone - msWriteDone;
                     resp.GetResponseStream().CopyTo(ms);
+                    resp.Close();
                     msComplete = System.Environment.TickCount;
                     syncRequestInfo.msReceive = msComplete - msTransferDone;
                     // get our data back into ms so we can unpackage it
@@ -533,8 +542,8 @@ namespace SyncAPIClientV2
             WebRequest req = WebRequest.Create(new Uri(this.TimeUri));
             try
             {
-                StreamReader sRead = new StreamReader(req.GetResponse().GetResponseStream());
-                return sRead.ReadToEnd();
+                using (StreamReader sRead = new StreamReader(req.GetResponse().GetResponseStream()))
+                    return sRead.ReadToEnd();
             }
             catch (Exception ex)
             {
@@ -553,8 +562,8 @@ namespace SyncAPIClientV2
             req.Timeout = 10000; // 10 seconds
             try
             {
-                StreamReader sRead = new StreamReader(req.GetResponse().GetResponseStream());
-                return sRead.ReadToEnd();
+                using (StreamReader sRead = new StreamReader(req.GetResponse().GetResponseStream()))
+                    return sRead.ReadToEnd();
             }
             catch (Exception ex)
             {
