@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Data;
 using GridViewColumn = Telerik.Windows.Controls.GridViewColumn;
 
 

@@ -2,11 +2,11 @@
 // of a header row and one row per item of ItemsSource, with one cell per column. Each cell's
 // DataContext is its row's item, so the element a column makes for it carries the row too.
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Data;
 
 namespace Telerik.Windows.Controls
 {
@@ -18,12 +18,9 @@ namespace Telerik.Windows.Controls
         {
             Columns = new ObservableCollection<GridViewColumn>();
             Columns.CollectionChanged += (s, e) => Rebuild();
-            Items = new DataItemCollection();
         }
 
         public ObservableCollection<GridViewColumn> Columns { get; private set; }
-
-        public DataItemCollection Items { get; private set; }
 
         public IEnumerable ItemsSource
         {
@@ -36,7 +33,14 @@ namespace Telerik.Windows.Controls
             Children.Clear();
             RowDefinitions.Clear();
             ColumnDefinitions.Clear();
-            Items.Load(itemsSource);
+            var items = new List<object>();
+            if (itemsSource != null)
+            {
+                foreach (var item in itemsSource)
+                {
+                    items.Add(item);
+                }
+            }
 
             RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             for (int c = 0; c < Columns.Count; c++)
@@ -46,13 +50,13 @@ namespace Telerik.Windows.Controls
                 Place(header, 0, c);
             }
 
-            for (int r = 0; r < Items.Count; r++)
+            for (int r = 0; r < items.Count; r++)
             {
                 RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
                 for (int c = 0; c < Columns.Count; c++)
                 {
-                    var cell = new GridViewCell { DataContext = Items[r] };
-                    cell.Content = Columns[c].CreateCellElement(cell, Items[r]);
+                    var cell = new GridViewCell { DataContext = items[r] };
+                    cell.Content = Columns[c].CreateCellElement(cell, items[r]);
                     Place(cell, r + 1, c);
                 }
             }
