@@ -53,6 +53,8 @@ namespace RMS.Tests
             Assert.Equal(new[] { "contract_id", "cont_no", "proj_name" }, contract.SelectionProperties);
             Assert.Equal(new[] { "contract_id" }, contract.TitleProperties);
             Assert.Equal(new[] { "duns_no", "ktr_code" }, DD.CustomDataList.Single(c => c.TableName == "KTR_PRIME").TitleProperties);
+            // Every property a table's custom data names is one of its fields, as UI metadata needs.
+            Assert.All(DD.CustomDataList, c => Assert.All(c.SelectionProperties.Concat(c.TitleProperties), p => Assert.NotNull(DD.GetDataFieldByTableField(c.TableName + "." + p.ToUpper()))));
             // SDEF_ACTIVITY is excluded from entities and gets no entry
             Assert.Equal(DD.TableList.Select(t => t.tablename).Where(n => n != "SDEF_ACTIVITY"), DD.CustomDataList.Select(c => c.TableName));
         }

@@ -10,6 +10,8 @@ using Xunit;
 
 namespace RMS.Tests
 {
+    // Job 7's SyncRequestInfo starts 006's client, whose settings probe the stand-ins at first use.
+    [Collection("RMSServer")]
     public class DataObjectsTests
     {
         public class Row
@@ -148,6 +150,11 @@ namespace RMS.Tests
             Assert.Equal(new object[] { "Smith", 12 }, back.Fields.Select(f => f.Value));
             Assert.False(back.ContainsField("rec_guid"));
 
+            var data = new BasicFields();
+            data.MakeBasicFieldsMatchLayout(layout);
+            data.ReadDataFromRawBuffer(raw);
+            Assert.Equal((g, "Smith"), (data["rec_guid"].AsGuid, data["title"].Value));
+
             var copy = new BasicFieldList(layout);
             copy.ReadDataFromByteArray(raw.ByteArray);
             Assert.Equal(12, copy["qty"].Value);
@@ -172,6 +179,8 @@ namespace RMS.Tests
             settings.WriteString("Window", "Title", "RMS");
             settings.WriteInt("Window", "Width", 800);
             settings.WriteBool("Cache", "On", true);
+            // A "~" file left by an earlier save that did not finish.
+            File.WriteAllBytes(settings.FullFileNameTemp, Enumerable.Range(0, 4096).Select(i => (byte)i).ToArray());
             settings.SaveToFile();
             Assert.False(File.Exists(settings.FullFileNameTemp));
 
@@ -213,9 +222,12 @@ namespace RMS.Tests
             Assert.Equal(13, md.FieldProperties.Count);
             Assert.True(md.IsExtensionProperty("Comment"));
 
-            var contracts = new BoundEnumerable<Contract>(new[] { new Contract { contract_id = "B", cont_amt = 9m }, new Contract { contract_id = "A", cont_amt = 1.5m } }, md);
+            var contracts = new BoundEnumerable<Contract>(new[] { new Contract { contract_id = "B", cont_amt = 9m, fee = 1m }, new Contract { contract_id = "A", cont_amt = 1.5m, fee = 2m } }, md);
             contracts.SetSortOptions(md.cont_amt);
             Assert.Equal(new[] { "A", "B" }, Enumerate(contracts).Select(c => c.contract_id));
+            // fee is no dictionary field: its decimal info is made from the property.
+            contracts.SetSortOptions(md.fee);
+            Assert.Equal(new[] { "B", "A" }, Enumerate(contracts).Select(c => c.contract_id));
             Assert.Equal("Contracts", contracts.CollectionTitle);
             var grid = new UIInfoDataGrid(null);
             grid.MakeEditable(md.contract_id);
@@ -275,6 +287,8 @@ namespace RMS.Tests
             log.Add(first);
             log.Add(second);
             Assert.Same(second, log.FindObject(second.RequestNo));
+            log.SetSortOptions(log.MetaData.RequestString);
+            Assert.Equal(new[] { first, second }, log.GetList());
             log.SetSortOptions(log.MetaData.msTransmit);
             Assert.Equal(new[] { second, first }, log.GetList());
             Assert.IsType<UIInfoTimeStamp>(log.MetaData.Requested);
@@ -292,6 +306,7 @@ namespace RMS.Tests
     {
         public string contract_id { get; set; }
         public decimal cont_amt { get; set; }
+        public decimal fee { get; set; }
         public string Comment { get; set; }
     }
 
@@ -300,6 +315,7 @@ namespace RMS.Tests
         public override Type ManagedType => typeof(Contract);
         public UIInfoString contract_id => GetUIInfoString();
         public UIInfoDecimal cont_amt => GetUIInfoDecimal();
+        public UIInfoDecimal fee => GetUIInfoDecimal();
     }
 
     // Job 5: DataClient's session state shares 006's client with the RMSServer tests, so it runs

@@ -22,7 +22,7 @@ namespace RMS.Tests
     {
         static readonly HttpClient Http = new HttpClient();
 
-        static MemoryStream Invoke(string method, PropertyBag parameters)
+        static MemoryStream Invoke(string method, PropertyBag parameters, string patchUri = null)
         {
             // GetPatchListAsync / GetPatchAsync, then SubmitPackageAsync's package
             ServerInvocation invocation = new ServerInvocation();
@@ -35,7 +35,7 @@ namespace RMS.Tests
             StreamContent content = new StreamContent(new MemoryStream(package, false));
             content.Headers.Add("Content-Type", "application/octet-stream");
             content.Headers.ContentLength = package.Length;
-            HttpResponseMessage response = Http.PostAsync(new Uri(SyncAPISettingsV2.Instance.PatchURI), content).Result;
+            HttpResponseMessage response = Http.PostAsync(new Uri(patchUri ?? SyncAPISettingsV2.Instance.PatchURI), content).Result;
             Assert.True(ApiResponseValidator.IsGenuineApiResponse(response));
 
             // SubmitPackageAsync reads the package, then GetPatchListResponseHandler / GetPatchResponseHandler
@@ -52,11 +52,11 @@ namespace RMS.Tests
 
         static List<PATCH_CONTROL_CUSTOM_0003_dto> PatchList() => DTOLib.DeserializeOLD<PATCH_CONTROL_CUSTOM_0003_dto>(Invoke("GetPatchList", new PropertyBag()));
 
-        static MemoryStream PatchFile(PATCH_CONTROL_CUSTOM_0003_dto patch)
+        static MemoryStream PatchFile(PATCH_CONTROL_CUSTOM_0003_dto patch, string patchUri = null)
         {
             PropertyBag parameters = new PropertyBag();
             parameters.Properties.PatchGuid = ((DataTransferObject)patch).rec_guid_GUID;
-            return Invoke("GetPatchFile", parameters);
+            return Invoke("GetPatchFile", parameters, patchUri);
         }
 
         static string[] Files(string folder) => Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Select(f => f.Substring(folder.Length)).OrderBy(f => f).ToArray();
@@ -105,6 +105,8 @@ namespace RMS.Tests
             PATCH_CONTROL_CUSTOM_0003_dto setup = PatchList().Single(p => p.app_name == "RMS_LAUNCHER");
             byte[] served = File.ReadAllBytes(Path.Combine(RMSServerFixture.PatchFolder, "RMSLauncherSetup." + setup.patch_version + ".exe"));
             Assert.Equal(served, PatchFile(setup).ToArray());
+            // After a failover the other center knows the listed patch by the same GUID.
+            Assert.Equal(served, PatchFile(setup, SyncAPISettingsV2.Instance.GetAlternatePatchURI(SyncAPISettingsV2.Instance.PatchURI)).ToArray());
         }
     }
 }

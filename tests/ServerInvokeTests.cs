@@ -8,6 +8,8 @@ using Xunit;
 
 namespace RMS.Tests
 {
+    // InvocationPackageWriter reads SyncAPISettingsV2, whose first use probes the stand-ins.
+    [Collection("RMSServer")]
     public class ServerInvokeTests
     {
         // The server side of a client package: header, then the requests decrypted with the session key.

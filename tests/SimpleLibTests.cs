@@ -104,6 +104,10 @@ namespace RMS.Tests
                 Assert.True(reader.TryGotoBookMark("second"));
                 Assert.Equal("second", Streamer.ReadString(reader));
                 Assert.False(reader.TryGotoBookMark("none"));
+                Streamer.ReadString(reader);
+                Assert.Equal(-1, reader.ReadByte());
+                Assert.True(reader.TryGotoBookMark("second"));
+                Assert.Equal("second", Streamer.ReadString(reader));
 
                 using (var chained = new ChainedReader(file, key))
                 {

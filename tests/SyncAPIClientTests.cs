@@ -13,32 +13,38 @@ using Xunit;
 namespace RMS.Tests
 {
     /// <summary>
-    /// The RMS server stand-in at http://localhost:8081/api/ (the tests' App.config points the
-    /// clients there): used when it answers (.ci/run starts it with tests/patches), otherwise
-    /// started in this process for the collection.
+    /// The RMS server stand-ins of the two centers, CPC at http://localhost:8081/api/ and WPC at
+    /// http://localhost:8082/api/ (the tests' App.config points the clients there): each used when
+    /// it answers (.ci/run starts both with tests/patches), otherwise started in this process for
+    /// the collection.
     /// </summary>
     public class RMSServerFixture : IDisposable
     {
         public const string Api = "http://localhost:8081/api/";
+        public const string WpcApi = "http://localhost:8082/api/";
         public static readonly string PatchFolder = Path.Combine(Path.GetDirectoryName(SourceFile()), "patches");
-        private readonly RMSServer.Server _server;
+        private readonly List<RMSServer.Server> _servers = new List<RMSServer.Server>();
 
         public RMSServerFixture()
         {
-            try
+            foreach (string api in new[] { Api, WpcApi })
             {
-                WebRequest.Create(Api + "serverV2/serverstatus").GetResponse().Close();
-            }
-            catch (WebException)
-            {
-                _server = new RMSServer.Server(Api, PatchFolder);
-                _server.Start();
+                try
+                {
+                    WebRequest.Create(api + "serverV2/serverstatus").GetResponse().Close();
+                }
+                catch (WebException)
+                {
+                    RMSServer.Server server = new RMSServer.Server(api, PatchFolder);
+                    server.Start();
+                    _servers.Add(server);
+                }
             }
         }
 
         public void Dispose()
         {
-            _server?.Stop();
+            _servers.ForEach(server => server.Stop());
         }
 
         private static string SourceFile([CallerFilePath] string path = "") => path;

@@ -14,9 +14,10 @@ using Xunit;
 
 namespace RMS.Tests
 {
+    [Collection("RMSServer")]
     public class SyncAPIGlobalV2Tests
     {
-        // The tests' App.config puts both centers on this machine.
+        // The tests' App.config puts both centers on this machine, where the stand-ins answer.
         const string Cpc = "http://localhost:8081/api/";
         const string Wpc = "http://localhost:8082/api/";
 
@@ -38,6 +39,13 @@ namespace RMS.Tests
             Assert.Contains(patch, new[] { Cpc + "patchserver0003/", Wpc + "patchserver0003/" });
             Assert.Contains(settings.SyncURI, new[] { Cpc + "serverinvoke0005/", Wpc + "serverinvoke0005/" });
             Assert.Equal(patch.StartsWith(Cpc) ? Wpc + "patchserver0003/" : Cpc + "patchserver0003/", settings.GetAlternatePatchURI(patch));
+            // The first use probed both centers' ActiveAPI and timestring.
+            Assert.Equal("STAB", EndpointFailoverManager.Instance.ActiveApiResponse);
+            Assert.Equal(CenterHealth.Healthy, Field("cpcHealth").GetValue(EndpointFailoverManager.Instance));
+            Assert.Equal(CenterHealth.Healthy, Field("wpcHealth").GetValue(EndpointFailoverManager.Instance));
+            Assert.Equal(Cpc + "serverinvoke0005/", settings.GetSyncURI("CPC01"));
+            Assert.Equal(Wpc + "serverinvoke0005/", settings.GetSyncURI("WPC01"));
+            Assert.Equal(Wpc + "serverinvoke0005/", settings.GetSyncURI("OTHER"));
 
             EndpointFailoverManager m = NewManager();
             Assert.Equal("WPC", m.DetectCenter(Wpc + "patchserver0003/"));
@@ -53,7 +61,8 @@ namespace RMS.Tests
             m.ReportRequestSuccess("CPC");
             Assert.Equal(Wpc, m.GetPreferredSyncBaseUrl());
 
-            // 20 s after the last checks: healthy CPC waits its 120 s, failing WPC is probed again.
+            // 20 s after the last checks: healthy CPC waits its 120 s, failing WPC is probed again,
+            // answers and stays healthy at every later probe (each probe releases its connection).
             m.ReportRequestFailure("WPC");
             DateTime ago = DateTime.UtcNow.AddSeconds(-20);
             Field("lastCpcCheckUtc").SetValue(m, ago);
@@ -61,7 +70,12 @@ namespace RMS.Tests
             Assert.Equal(Cpc, m.GetPreferredSyncBaseUrl());
             Assert.Equal(ago, Field("lastCpcCheckUtc").GetValue(m));
             Assert.True((DateTime)Field("lastWpcCheckUtc").GetValue(m) > ago);
-            Assert.Equal(CenterHealth.Down, Field("wpcHealth").GetValue(m));
+            for (int probe = 0; probe < 3; probe++)
+            {
+                Field("lastWpcCheckUtc").SetValue(m, DateTime.MinValue);
+                m.CheckHealth();
+                Assert.Equal(CenterHealth.Healthy, Field("wpcHealth").GetValue(m));
+            }
 
             HttpResponseMessage api = Reply(HttpStatusCode.OK, "application/octet-stream");
             HttpResponseMessage page = Reply(HttpStatusCode.OK, "text/html");

@@ -186,7 +186,7 @@ namespace SyncAPIGlobalV2 {
         // Milliseconds, as WebRequest.Timeout expects.
         req.Timeout = 5000;
 
-        HttpWebResponse response = req.GetResponse() as HttpWebResponse;
+        using HttpWebResponse response = req.GetResponse() as HttpWebResponse;
         string body = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
 
         // Error statuses already arrive as WebException in the catch. This check also rejects

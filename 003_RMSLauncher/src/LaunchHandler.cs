@@ -570,7 +570,7 @@ namespace RMSLauncher
             }
             else if (highestLocalVersionUsable < latestVersion)
             {
-                this.highestLocalUsablePatch = availableVersions.First(x => x.patch_version == highestLocalVersionUsable);
+                this.highestLocalUsablePatch = dtos.First(x => x.patch_version == highestLocalVersionUsable);
                 this.AddStatusText($"An optional update is downloading");
                 this.optionTextBlock!.Text = "An update is now downloading, but if you need to get to work right away you can use your " +
                 "current version and the download will continue in the background." +
@@ -587,8 +587,8 @@ namespace RMSLauncher
             }
             else
             {
-                this.AddStatusText($"System is up to date - Launching version {latestVersion}");
-                this.LaunchAndTerminate(latestPatchControlDTO);
+                this.AddStatusText($"System is up to date - Launching version {highestLocalVersionUsable}");
+                this.LaunchAndTerminate(dtos.First(x => x.patch_version == highestLocalVersionUsable));
             }
             return await Task.FromResult(true);
         }

@@ -92,7 +92,10 @@ namespace ServerInvoke
                 var request = WebRequest.Create(new Uri(this.ServerStatusUri));
                 request.Method = "GET";
 
-                return new StreamReader(request.GetResponse().GetResponseStream()).ReadToEnd() == VALID_RESPONSE;
+                using (WebResponse response = request.GetResponse())
+                {
+                    return new StreamReader(response.GetResponseStream()).ReadToEnd() == VALID_RESPONSE;
+                }
             }
             catch
             {

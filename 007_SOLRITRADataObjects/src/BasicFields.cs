@@ -51,9 +51,9 @@ namespace SOLRITRA.DataObjects
         public void ReadDataFromRawBuffer(RawBuffer rb)
         {
             ClearData();
+            ReadDataFromByteArray(rb.ByteArray);
             if (ContainsField("rec_guid"))
                 FieldByName["rec_guid"].AsGuid = rb.REC_GUID;
-            ReadDataFromByteArray(rb.ByteArray);
         }
         /// <summary>
         /// The GUID is applied after reading because the read clears the list. It is applied only

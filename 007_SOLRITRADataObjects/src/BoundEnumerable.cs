@@ -1090,7 +1090,7 @@ namespace SOLRITRA.DataObjects
 
 				if (this.Sorted)
 				{
-					_KeyedList.Sort(_SortOptions, false);
+					_KeyedList.Sort(_SortOptions, true);
 				}
 				else
 				{

@@ -154,9 +154,9 @@ namespace SOLRITRA.DataObjects
         }
 
         /// <summary>
-        /// Passes the Double data type and a MaxLength of 18, the same as UIDoubleInfo.
+        /// Passes the DECIMAL data type and a MaxLength of 18.
         /// </summary>
-        public UIInfoDecimal(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.Double)
+        public UIInfoDecimal(UIMetaData parent, PropertyName pn) : base(parent, pn, DataTypeRMS.DECIMAL)
         {
             uiInfoType = UIInfoType.UIInfoDecimal;
             MaxLength = 18;

@@ -492,6 +492,7 @@ namespace SOLRITRA.SimpleLib
                 ReadPageAsByteArray(page, pagedFileStreamReader);
             }
             pagedFileStreamReader.PositionInCurrentPage = bookMark.Position;
+            pagedFileStreamReader.NoMoreData = false;
         }
         
         /// <summary>

@@ -17,6 +17,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace RMSServer
 {
@@ -53,7 +55,8 @@ namespace RMSServer
             patch.download_count = line.Length > 3 ? int.Parse(line[3]) : 0;
             patch.max_limit = line.Length > 4 ? int.Parse(line[4]) : int.MaxValue;
             patch.release_date = Directory.Exists(path) ? Directory.GetLastWriteTime(path) : File.GetLastWriteTime(path);
-            patch.rec_guid = Guid.NewGuid().GuidToNormalByteArray();
+            // From app name and version, so that every stand-in (CPC and WPC) gives a patch the same GUID.
+            patch.rec_guid = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(appName + " " + patch.patch_version));
             _patches.Add(patch);
             _paths[patch.rec_guid_GUID] = path;
         }

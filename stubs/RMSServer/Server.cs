@@ -4,6 +4,8 @@
 //   syncV2/                 sync V2 web API: messages and dredging job info (SyncServer)
 //   syncV2/timestring       the server time
 //   serverV2/serverstatus   "Server is alive" while it runs
+//   serverinvoke0005/ActiveAPI   "STAB": the center is up and in service (SyncAPIGlobalV2's health probe)
+//   serverinvoke0005/timestring  the server time (SyncAPIGlobalV2's endpoint probe)
 //   patchserver0003/        GetPatchList and GetPatchFile from a patch folder (PatchServer)
 // Start: mono RMSServer.exe [patch folder] [prefix], prefix by default http://localhost:8081/api/.
 using SyncAPIGlobalV2;
@@ -39,6 +41,8 @@ namespace RMSServer
         {
             Server server = new Server(args.Length > 1 ? args[1] : DefaultPrefix, args.Length > 0 ? args[0] : null);
             server.Start();
+            // The settings' first use probes the centers of the config file: settle it now, not in a request.
+            SyncAPISettingsV2.Instance.NoOp();
             Console.WriteLine("RMS server stand-in listening at {0}", args.Length > 1 ? args[1] : DefaultPrefix);
             Thread.Sleep(Timeout.Infinite);
             return 0;
@@ -46,8 +50,6 @@ namespace RMSServer
 
         public void Start()
         {
-            // The settings' first use probes the centers of the config file: settle it before listening.
-            SyncAPISettingsV2.Instance.NoOp();
             _listener.Start();
             new Thread(Listen) { IsBackground = true }.Start();
         }
@@ -89,7 +91,11 @@ namespace RMSServer
                     case "syncv2":
                         Reply(response, 200, "application/octet-stream", Sync.Answer(body.ToArray()));
                         break;
+                    case "serverinvoke0005/activeapi":
+                        Reply(response, 200, "application/json; charset=utf-8", Encoding.UTF8.GetBytes("\"STAB\""));
+                        break;
                     case "syncv2/timestring":
+                    case "serverinvoke0005/timestring":
                         Reply(response, 200, "application/json; charset=utf-8", Encoding.UTF8.GetBytes("\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "\""));
                         break;
                     case "serverv2/serverstatus":
