@@ -291,6 +291,7 @@ namespace RMS.Tests
             Assert.Equal(new[] { first, second }, log.GetList());
             log.SetSortOptions(log.MetaData.msTransmit);
             Assert.Equal(new[] { second, first }, log.GetList());
+            Assert.Equal("Sorted by: Transmit ms", log.SortDescription);
             Assert.IsType<UIInfoTimeStamp>(log.MetaData.Requested);
             Assert.Same(log.MetaData, log.UIMetaData);
 

@@ -1032,10 +1032,13 @@ namespace SOLRITRA.DataObjects
 
                         pi.PropertyType = memberInfo.PropertyType;
 
-                        // Attributes override dictionary values. When both uipiTitle and
-                        // DisplayName, or both uipiMaxLength and MaxLength, are present, whichever
-                        // is enumerated last wins; reflection does not guarantee attribute order.
-                        foreach (object attr in memberInfo.GetCustomAttributes(true))
+                        // Attributes override dictionary values: first the managed property's, then
+                        // those of the metadata class's property of the same name, which so has the
+                        // last word. When both uipiTitle and DisplayName, or both uipiMaxLength and
+                        // MaxLength, are present on one property, whichever is enumerated last wins;
+                        // reflection does not guarantee attribute order.
+                        PropertyInfo metaClassProperty = this.GetType().GetProperty(memberInfo.Name);
+                        foreach (object attr in memberInfo.GetCustomAttributes(true).Concat(metaClassProperty?.GetCustomAttributes(true) ?? new object[0]))
                         {
                             if (attr is uipiTitle)
                             {
