@@ -49,7 +49,7 @@ namespace DataTransferObjects
             {
                 contractDTO.plct_projected_contract = contractDTO.current_contract;
             }
-            else if (contractDTO.projected_contract_method == "P")
+            else if (contractDTO.plct_contract_method == "P")
             {
                 contractDTO.plct_projected_contract = contractDTO.est_contract;
             }
