@@ -34,11 +34,12 @@ namespace DataTransferObjects
         public override byte[] ToProtoBufByteArray()
         {
 
-            MemoryStream ServerFieldstream = SOLRITRA.SimpleLib.MemoryStreamProvider.Instance.GetMemoryStream();
-
-            // serialize the object into the memory stream.
-            ProtoBuf.Serializer.SerializeWithLengthPrefix<RECORD_ATTACHMENT_USER_dto>(ServerFieldstream, this, ProtoBuf.PrefixStyle.Base128);
-            return ServerFieldstream.ToArray();
+            using (MemoryStream ServerFieldstream = SOLRITRA.SimpleLib.MemoryStreamProvider.Instance.GetMemoryStream())
+            {
+                // serialize the object into the memory stream.
+                ProtoBuf.Serializer.SerializeWithLengthPrefix<RECORD_ATTACHMENT_USER_dto>(ServerFieldstream, this, ProtoBuf.PrefixStyle.Base128);
+                return ServerFieldstream.ToArray();
+            }
 
         }
 

@@ -25,11 +25,13 @@ namespace DataTransferObjects
 		}
 		public override byte[] ToProtoBufByteArray()
 		{
-			MemoryStream mStream = MemoryStreamProvider.Instance.GetMemoryStream();
-			// The output starts with the same Base128 length prefix that the other records'
-			// SaveToStream writes.
-			Serializer.SerializeWithLengthPrefix<RECORD_NOTE_USER_dto>(mStream, this, PrefixStyle.Base128);
-			return mStream.ToArray();
+			using (MemoryStream mStream = MemoryStreamProvider.Instance.GetMemoryStream())
+			{
+				// The output starts with the same Base128 length prefix that the other records'
+				// SaveToStream writes.
+				Serializer.SerializeWithLengthPrefix<RECORD_NOTE_USER_dto>(mStream, this, PrefixStyle.Base128);
+				return mStream.ToArray();
+			}
 		}
 		[ProtoMember(4900)]
 		public string govt_only

@@ -33,9 +33,11 @@ namespace DataTransferObjects.Custom
         /// </summary>
         public override byte[] ToProtoBufByteArray()
         {
-            MemoryStream theStream = MemoryStreamProvider.Instance.GetMemoryStream();
-            ProtoBuf.Serializer.SerializeWithLengthPrefix(theStream, this, ProtoBuf.PrefixStyle.Base128);
-            return theStream.ToArray();
+            using (MemoryStream theStream = MemoryStreamProvider.Instance.GetMemoryStream())
+            {
+                ProtoBuf.Serializer.SerializeWithLengthPrefix(theStream, this, ProtoBuf.PrefixStyle.Base128);
+                return theStream.ToArray();
+            }
         }
         #endregion
 
