@@ -30,9 +30,11 @@ namespace DataTransferObjects
 		{
 			// The array starts with the Base128 length prefix, so readers must use a
 			// WithLengthPrefix call.
-			MemoryStream mStream = MemoryStreamProvider.Instance.GetMemoryStream();
-			Serializer.SerializeWithLengthPrefix<RECORD_STATE_USER_dto>(mStream, this, PrefixStyle.Base128);
-			return mStream.ToArray();
+			using (MemoryStream mStream = MemoryStreamProvider.Instance.GetMemoryStream())
+			{
+				Serializer.SerializeWithLengthPrefix<RECORD_STATE_USER_dto>(mStream, this, PrefixStyle.Base128);
+				return mStream.ToArray();
+			}
 		}
 		[ProtoMember(4944)]
 		public string govt_only
