@@ -76,7 +76,7 @@ namespace SyncAPIGlobalV2 {
               colType = typeof(decimal);
               break;
             case "INT64":
-              colType = typeof(int);
+              colType = typeof(long);
               break;
             case "SINGLE":
               colType = typeof(decimal);
