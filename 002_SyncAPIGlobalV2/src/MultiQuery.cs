@@ -201,9 +201,9 @@ namespace SyncAPIGlobalV2
         }
 
         [ProtoMember(3, OverwriteList = true)]
-        public string TableName => _TableName;
+        public string TableName { get { return _TableName; } private set { _TableName = value; } }
         [ProtoMember(4, OverwriteList = true)]
-        public string WhereClause => _WhereClause;
+        public string WhereClause { get { return _WhereClause; } private set { _WhereClause = value; } }
 
 
         /// <summary>
@@ -227,9 +227,11 @@ namespace SyncAPIGlobalV2
             {
                 throw (new Exception(GetType().Name + ".SetTypes() can not use null/empty tablename"));
             }
+            sb.Append(TableName);
 
             sb.Append(" "); // gap
             sb.Append(WhereClause); // has it's own spaces
+            _SQL = sb.ToString();
         }
     }
 
