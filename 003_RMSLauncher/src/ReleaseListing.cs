@@ -117,7 +117,7 @@ namespace RMSLauncher
 
                 // A button already in the cell is reused, and a new one is made only when the cell
                 // has none.
-                cellControl = cell.Content as RadButton;
+                cellControl = window.localPatchList.Contains(patchDTO.patch_version) ? cell.Content as RadButton : null;
 
                 // For patches not held locally the cell gets no button and stays empty.
                 if (cellControl == null && window.localPatchList.Contains(patchDTO.patch_version))
@@ -138,18 +138,20 @@ namespace RMSLauncher
                 {
                     cellControl = new RadButton();
                     cellControl.Margin = new Thickness(2);
+                }
 
-                    if (window.localPatchList.Contains(patchDTO.patch_version))
-                    {
-                        cellControl.Content = "Launch Patch";
-                        cellControl.Click += LaunchPatch;
-                    }
-                    else
-                    {
-                        cellControl.Content = "Download Patch";
-                        cellControl.Click += DownloadPatch;
-                    }
-                   
+                cellControl.Click -= LaunchPatch;
+                cellControl.Click -= DownloadPatch;
+
+                if (window.localPatchList.Contains(patchDTO.patch_version))
+                {
+                    cellControl.Content = "Launch Patch";
+                    cellControl.Click += LaunchPatch;
+                }
+                else
+                {
+                    cellControl.Content = "Download Patch";
+                    cellControl.Click += DownloadPatch;
                 }
             }
 
