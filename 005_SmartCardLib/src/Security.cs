@@ -100,6 +100,9 @@ namespace SmartCard.Lib
         {
         }
 
+        [DllImport("advapi32.dll", SetLastError = true)]
+        private static extern bool CryptDestroyKey(IntPtr hKey);
+
         /// <summary>
         /// Store certificates that match, by serial number, the certificate read from a card's key
         /// container. If the card list cannot be built, the result is empty.
@@ -165,6 +168,7 @@ namespace SmartCard.Lib
                     }
                     finally
                     {
+                        if (phKey != IntPtr.Zero) { CryptDestroyKey(phKey); }
                         CryptReleaseContext(phProv, flags);
                     }
                 }
