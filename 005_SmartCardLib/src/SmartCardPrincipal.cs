@@ -88,8 +88,10 @@ namespace SmartCard.Lib
         {
             // Rejects a null certificate, one without a private key, and any key not exposed as
             // RSACng.
-            if (certificateToUse?.HasPrivateKey != true || !(RSACertificateExtensions.GetRSAPrivateKey(certificateToUse) is RSACng priv))
+            RSA key = certificateToUse?.HasPrivateKey == true ? RSACertificateExtensions.GetRSAPrivateKey(certificateToUse) : null;
+            if (!(key is RSACng priv))
             {
+                key?.Dispose();
                 this.authStatus = AuthStatus.CertificateInvalid;
                 return false;
             }
@@ -100,13 +102,14 @@ namespace SmartCard.Lib
                 this.thumbprint = certificateToUse.Thumbprint;
                 this.authStatus = AuthStatus.Authenticated;
                 this.certificate = certificateToUse;
+                if (this.rsaKey != priv) this.rsaKey?.Dispose();
                 this.rsaKey = priv;
                 return true;
             }
 
             try
             {
-                Security.ClearPINCache(this.certificate);
+                Security.ClearPINCache(certificateToUse);
                 //Check that we're using the correct card. We can't just check the private key thumbprint because for some cards it's constant.
                 //So we encrypt and decrypt some plain text with the private key.
                 var enc = new ASCIIEncoding();
@@ -121,11 +124,17 @@ namespace SmartCard.Lib
                     this.thumbprint = certificateToUse.Thumbprint;
                     this.authStatus = AuthStatus.Authenticated;
                     this.certificate = certificateToUse;
+                    if (this.rsaKey != priv) this.rsaKey?.Dispose();
                     this.rsaKey = priv;
+                }
+                else
+                {
+                    priv.Dispose();
                 }
             }
             catch (CryptographicException se)
             {
+                if (this.rsaKey != priv) priv.Dispose();
                 // Errors whose message starts with "bad key" mean the certificate does not fit the
                 // key. Every other cryptographic error is reported as a missing reader.
                 if (se.Message.ToLower().StartsWith("bad key"))
@@ -138,6 +147,7 @@ namespace SmartCard.Lib
             }
             catch (Exception ex)
             {
+                if (this.rsaKey != priv) priv.Dispose();
                 // The status is reset before the original exception is rethrown.
                 this.authStatus = AuthStatus.NotAuthenticated;
                 throw;
