@@ -27,6 +27,7 @@ namespace SOLRITRA.DataObjects
             _Name = fnPassed;
             _DataType = dtPassed;
             _FieldID = fieldID;
+            _Value = _DataType.GetDefaultValue();
             _MaxLength = MaxLength;
         }
         public string Name
