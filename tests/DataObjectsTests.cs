@@ -97,6 +97,20 @@ namespace RMS.Tests
             Assert.Equal(0, keyed.ActiveEnumeratorCount);
             Assert.True(keyed.Remove(new Row { Id = 1 }));
             Assert.Equal(new[] { 2, 4, 3 }, keyed.GetList().Select(r => r.Id));
+            // Filtering keeps the view on the keyed list and its keys in step with it.
+            keyed.Filter = r => r.Name != "z";
+            Row row = keyed.FindObject(4);
+            row.Name = "z";
+            keyed.UpdateObjectFiltrationStatus(row);
+            Assert.True(keyed.Remove(new Row { Id = 3 }));
+            keyed.Filter = null;
+            Assert.Equal(new[] { 2, 4 }, keyed.GetList().Select(r => r.Id));
+            // A filter over a collection filled by Add keeps the items that match it.
+            var added = new BoundEnumerable<Row>();
+            added.Add(new Row { Id = 1 });
+            added.Add(new Row { Id = 2 });
+            added.Filter = r => r.Id > 1;
+            Assert.Equal(new[] { 2 }, Enumerate(added).Select(r => r.Id));
 
             var plain = new BoundEnumerable<Row>(new[] { new Row { Id = 1, Amount = 2.5 }, new Row { Id = 2, Amount = -1 } });
             plain.SortOptions.Add(new SortOption(new UIDoubleInfo(null, "Amount")));

@@ -580,8 +580,8 @@ namespace SOLRITRA.DataObjects
 					_Filter = value;
 
 					_FilterRefreshNeeded = true;
-					InternalRefresh();
 				}
+				InternalRefresh();
 			}
 		}
 		public bool Filtered
@@ -702,14 +702,15 @@ namespace SOLRITRA.DataObjects
 				if (_FilterRefreshNeeded)
 				{
 					_SortRefreshNeeded = true;
+					List<T> source = SourceEnumerable.ToList();
 					_List.Clear();
 					if (_Filter == null)
 					{
-						_List = SourceEnumerable.ToList();
+						_List.AddRange(source);
 					}
 					else
 					{
-						foreach (T obj in SourceEnumerable)
+						foreach (T obj in source)
 						{
 							if (_Filter.Invoke(obj))
 							{
@@ -836,14 +837,15 @@ namespace SOLRITRA.DataObjects
 		{
 			lock (_LockBoundEnumerable)
 			{
+				List<T> source = SourceEnumerable.ToList();
 				_List.Clear();
 				if (_Filter == null)
 				{
-					_List = SourceEnumerable.ToList();
+					_List.AddRange(source);
 				}
 				else
 				{
-					foreach (T obj in SourceEnumerable)
+					foreach (T obj in source)
 					{
 						if (_Filter.Invoke(obj))
 						{
@@ -870,7 +872,7 @@ namespace SOLRITRA.DataObjects
 			lock (_LockBoundEnumerable)
 			{
 				_List.Clear();
-				_SourceEnumerable = null;
+				_SourceEnumerable = new List<T>();
 			}
 
 			FireCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
@@ -1029,7 +1031,7 @@ namespace SOLRITRA.DataObjects
 			// Aliasing lets the base members read and sort the keyed list directly.
 			_List = _KeyedList;
 			_DataState = DataState.READY;
-			_SourceEnumerable = _Source.Values;
+			_SourceEnumerable = _Source.Select(kv => kv.Value);
 		}
 
 		#region IEnumerable - includes MVVMBoundEnumerator - Class
@@ -1187,6 +1189,19 @@ namespace SOLRITRA.DataObjects
 			}
 		}
 
+		public override void Clear()
+		{
+			this.WaitForLoadingAndOrEnumerators("Clear()");
+
+			lock (_LockBoundEnumerable)
+			{
+				_Source.Clear();
+				_KeyedList.Clear();
+			}
+
+			FireCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+		}
+
 
 		/// <summary>
 		/// Returns default(T) both when the key is absent and when the filter hides the item,
@@ -1211,9 +1226,19 @@ namespace SOLRITRA.DataObjects
 			return retval;
 		}
 
+		/// <summary>
+		/// The base refresh changes the keyed list through List&lt;T&gt;, so its key index is
+		/// rebuilt afterwards.
+		/// </summary>
 		protected override void InternalRefresh()
 		{
 			base.InternalRefresh();
+			_KeyedList.RebuildIndexDictionary();
+		}
+		public override void UpdateObjectFiltrationStatus(object obj)
+		{
+			base.UpdateObjectFiltrationStatus(obj);
+			_KeyedList.RebuildIndexDictionary();
 		}
 		public override string ToString()
 		{
@@ -1285,6 +1310,7 @@ namespace SOLRITRA.DataObjects
 				}
 
 				this.RebuildList();
+				_KeyedList.RebuildIndexDictionary();
 			}
 		}
 	}

@@ -332,7 +332,7 @@ namespace SOLRITRA.DataObjects
         /// Rebuilds from list order, and where keys repeat the later position wins. Calls
         /// GetKeyForItem once per item.
         /// </summary>
-        private void RebuildIndexDictionary()
+        internal void RebuildIndexDictionary()
         {
             lock (_LockKeyedList)
             {
