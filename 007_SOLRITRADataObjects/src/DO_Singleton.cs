@@ -17,7 +17,7 @@ namespace SOLRITRA.DataObjects
             get {
                 // Created on first read.
                 if (_instance == null)
-                    _instance = new DO_Singleton();
+                    System.Threading.Interlocked.CompareExchange(ref _instance, new DO_Singleton(), null);
                 return _instance;
             }
         }
