@@ -23,9 +23,13 @@ namespace SOLRITRA.DataObjects
         public String FileName { get { return FFileName; } }
         public String FileExtension { get { return FFileExtension; } }
         public String FilePath { get { return FFilePath; } }
-        public String DestPath { get { return FDestPath; } }
+        public String DestPath { get { return FDestPath; } set { FDestPath = value; } }
 
-        public String FullFileName { get { return FFullFileName; } }
+        public String FullFileName { get { return FFullFileName; } set { Update(value, FDestPath); } }
+
+        public FilePackageFile()
+        {
+        }
 
         public FilePackageFile(String AFileName)
         {
@@ -125,10 +129,12 @@ namespace SOLRITRA.DataObjects
         public static FilePackageFiles Deserialize(String file)
         {
             XmlSerializer x = new XmlSerializer(typeof(FilePackageFiles));
-            StreamReader s = File.OpenText(file);
-            FilePackageFiles f = (FilePackageFiles)x.Deserialize(s);
-            s.Close();
-            return f;
+            using (StreamReader s = File.OpenText(file))
+            {
+                FilePackageFiles f = (FilePackageFiles)x.Deserialize(s);
+                s.Close();
+                return f;
+            }
         }
     }
 
@@ -225,10 +231,12 @@ namespace SOLRITRA.DataObjects
         public static FilePackageConfig Deserialize(String file)
         {
             XmlSerializer x = new XmlSerializer(typeof(FilePackageConfig));
-            StreamReader s = File.OpenText(file);
-            FilePackageConfig f = (FilePackageConfig)x.Deserialize(s);
-            s.Close();
-            return f;
+            using (StreamReader s = File.OpenText(file))
+            {
+                FilePackageConfig f = (FilePackageConfig)x.Deserialize(s);
+                s.Close();
+                return f;
+            }
         }
 
     }
@@ -538,6 +546,10 @@ namespace SOLRITRA.DataObjects
                     catch (Exception e)
                     {
                         StandardLogger.LogException(e);
+                        if (i == 9)
+                        {
+                            throw;
+                        }
                     }
                 }
             }
@@ -634,7 +646,7 @@ namespace SOLRITRA.DataObjects
         }
 
         /// <summary>
-        /// Errors are logged and not rethrown, so callers cannot tell that a write failed.
+        /// Errors are logged and rethrown, so callers can tell that a write failed.
         /// </summary>
         public static void WriteFile(String AFileName, byte[] theData)
         {
@@ -655,12 +667,14 @@ namespace SOLRITRA.DataObjects
                     catch (Exception exx)
                     {
                         StandardLogger.LogException(exx);
+                        throw;
                     }
                 }
             }
             catch (Exception exx)
             {
                 StandardLogger.LogException(exx);
+                throw;
             }
         }
     }
