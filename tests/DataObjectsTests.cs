@@ -126,6 +126,12 @@ namespace RMS.Tests
             Assert.Equal(0, list.IndexOf(new Row { Id = 7 }));
             list.Remove(7);
             Assert.False(list.Contains(7));
+            // With a repeated key, an insert before it moves its stored position by one.
+            var repeated = new KeyedListSOLRITRA<int, Row>("Id");
+            foreach (int id in new[] { 1, 2, 2 })
+                repeated.Added(new Row { Id = id });
+            repeated.Insert(0, new Row { Id = 3 });
+            Assert.Equal(3, repeated.IndexOf(new Row { Id = 2 }));
         }
 
         // Job 3: layouts, field definitions, field buffers and patch buffers.

@@ -110,7 +110,8 @@ namespace SOLRITRA.DataObjects
                     for (int i = RemovedIndex + 1; i < this.Count; i++)
                     {
                         K kI = GetKeyForItem(this[i]);
-                        _IndexDictionary[kI] = _IndexDictionary[kI] - 1;
+                        if (_IndexDictionary[kI] == i)
+                            _IndexDictionary[kI] = _IndexDictionary[kI] - 1;
                     }
 
                     base.RemoveAt(RemovedIndex);
@@ -750,7 +751,8 @@ namespace SOLRITRA.DataObjects
                 for (int i = index; i < this.Count; i++)
                 {
                     tempkey = GetKeyForItem(this[i]);
-                    _IndexDictionary[tempkey] = _IndexDictionary[tempkey] + 1;
+                    if (_IndexDictionary[tempkey] == i)
+                        _IndexDictionary[tempkey] = _IndexDictionary[tempkey] + 1;
 
                 }
 
@@ -863,7 +865,8 @@ namespace SOLRITRA.DataObjects
                     for (int i = RemovedIndex + 1; i < this.Count; i++)
                     {
                         K kI = GetKeyForItem(this[i]);
-                        _IndexDictionary[kI] = _IndexDictionary[kI] - 1;
+                        if (_IndexDictionary[kI] == i)
+                            _IndexDictionary[kI] = _IndexDictionary[kI] - 1;
                     }
 
                     base.RemoveAt(RemovedIndex);
@@ -902,7 +905,8 @@ namespace SOLRITRA.DataObjects
                 {
                     K tempkey = GetKeyForItem(this[i]);
 
-                    _IndexDictionary[tempkey] = _IndexDictionary[tempkey] - 1;
+                    if (_IndexDictionary[tempkey] == i)
+                        _IndexDictionary[tempkey] = _IndexDictionary[tempkey] - 1;
                 }
 
                 K key = GetKeyForItem(this[index]);
