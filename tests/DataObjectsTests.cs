@@ -211,6 +211,10 @@ namespace RMS.Tests
             Assert.Equal(7, loaded.ReadInt("Cache", "Missing", 7));
             Assert.True(loaded.RemoveKey("Window", "Width"));
             Assert.False(loaded.KeyExists("Window", "Width"));
+            // Saving with every section removed leaves none on disk.
+            Assert.True(loaded.RemoveSection("Window") && loaded.RemoveSection("Cache"));
+            loaded.SaveToFile();
+            Assert.False(new SOLRITRASettings(dir, "user.dat").SectionExists("Window"));
 
             KeyRMS key = KeyRMS.NewKeyRMS();
             Assert.True(PagedFileStreamHelper.SaveToPagedFileStream(new byte[] { 1, 2, 3 }, dir + "p.dat", "page", key, CompressionMode.Always));

@@ -333,10 +333,10 @@ namespace SOLRITRA.DataObjects
                 //Save current options to memory
                 SaveToStream(ms);
 
-                // With no sections nothing is written, so the file already on disk is left
-                // unchanged.
+                // With no sections the stream is empty, so a section count of zero is written and
+                // the file on disk is still replaced.
                 if (ms.Length == 0)
-                    return;
+                    Streamer.WriteInt32(ms, 0);
 
                 // The data is written to the "~" temporary file first, so the target is replaced
                 // only after a full write.
