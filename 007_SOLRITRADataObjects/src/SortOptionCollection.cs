@@ -10,7 +10,7 @@ namespace SOLRITRA.DataObjects
     /// </summary>
     public class SortOptionCollection : Collection<SortOption>
     {
-        public static readonly SortOptionCollection Empty;
+        public static readonly SortOptionCollection Empty = new SortOptionCollection(null);
         public readonly object Parent;
 
         public SortOptionCollection(object parent)
