@@ -447,7 +447,7 @@ namespace SOLRITRA.DataObjects
                 // The unknown name is reported and then registered as a plain UIInfoString, so
                 // later calls return the same placeholder without another message.
                 // Application.Current must implement IDeveloperMessage or the cast throws.
-                string logSFEMsg = "Property: " + propertyname + " not implemented by Client Data Object: " + ManagedType.Name;
+                string logSFEMsg = "Property: " + propertyname + " not implemented by Client Data Object: " + (ManagedType != null ? ManagedType.Name : this.GetType().Name);
                 SendDeveloperMessage(logSFEMsg);
 
                 uiPropertyInfo = new UIInfoString(this, pn);
