@@ -41,7 +41,7 @@ namespace SOLRITRA.SimpleLib
 
         private static void LoadAliases()
         {
-            _aliases = new List<CEFMSAlias>()
+            List<CEFMSAlias> aliases = new List<CEFMSAlias>()
             {
                 new CEFMSAlias("CECESPP1.WORLD", "REPO", "CEFMS Repository", CEFMSAliasType.Production),
                 new CEFMSAlias("X7", "X4", "CEFMS TEST DB - LOCAL", CEFMSAliasType.Local),
@@ -56,9 +56,11 @@ namespace SOLRITRA.SimpleLib
             {
                 if (item.Type.Equals(DistrictInfoType.ProductionDistrict))
                 {
-                    _aliases.Add(new CEFMSAlias(item.DatabaseEROCPair.EROC + "_CEFMS.WORLD", item.DatabaseEROCPair.EROC ?? "", item.Title + " (" + item.DatabaseEROCPair.EROC + ")", CEFMSAliasType.Production));
+                    aliases.Add(new CEFMSAlias(item.DatabaseEROCPair.EROC + "_CEFMS.WORLD", item.DatabaseEROCPair.EROC ?? "", item.Title + " (" + item.DatabaseEROCPair.EROC + ")", CEFMSAliasType.Production));
                 }
             }
+
+            System.Threading.Volatile.Write(ref _aliases, aliases);
         }
     }
 }
