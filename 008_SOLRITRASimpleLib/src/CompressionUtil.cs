@@ -182,12 +182,13 @@ namespace SOLRITRA.SimpleLib
             if (sSource.Position != 0) sSource.Position = 0;
 
             byte[] fileBuffer = new byte[ComputeBufferLength(sSource)];
-            Stream uncompressor = new Ionic.Zlib.ZlibStream(sDest, Ionic.Zlib.CompressionMode.Decompress);
-
-            int bytesCopied;
-            while ((bytesCopied = sSource.Read(fileBuffer, 0, fileBuffer.Length)) != 0)
+            using (Stream uncompressor = new Ionic.Zlib.ZlibStream(sDest, Ionic.Zlib.CompressionMode.Decompress, true))
             {
-                uncompressor.Write(fileBuffer, 0, bytesCopied);
+                int bytesCopied;
+                while ((bytesCopied = sSource.Read(fileBuffer, 0, fileBuffer.Length)) != 0)
+                {
+                    uncompressor.Write(fileBuffer, 0, bytesCopied);
+                }
             }
 
             long newlength = sDest.Length;

@@ -76,12 +76,13 @@ namespace SOLRITRA.SimpleLib
             byte[] buffer = new byte[8192];            
             // Decompression works by writing the compressed bytes into a ZlibStream that wraps
             // sDest.
-            Stream Extract = new Ionic.Zlib.ZlibStream(sDest, Ionic.Zlib.CompressionMode.Decompress);
-                        
-            int bytesread;
-            while ((bytesread = sSource.Read(buffer, 0, buffer.Length)) != 0)
+            using (Stream Extract = new Ionic.Zlib.ZlibStream(sDest, Ionic.Zlib.CompressionMode.Decompress, true))
             {
-                Extract.Write(buffer, 0, bytesread);
+                int bytesread;
+                while ((bytesread = sSource.Read(buffer, 0, buffer.Length)) != 0)
+                {
+                    Extract.Write(buffer, 0, bytesread);
+                }
             }
                        
             long length = sDest.Length;
