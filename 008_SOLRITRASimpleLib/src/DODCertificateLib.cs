@@ -69,6 +69,7 @@ namespace SOLRITRA.SimpleLib
             // The file is written next to the executable, so that directory must be writable.
             string TempFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DODROOTCA3.cer");
 
+            using (ResourceStream)
             using (FileStream CACertFile = File.Create(TempFile))
             {
                 ResourceStream.Seek(0, SeekOrigin.Begin);
