@@ -226,9 +226,13 @@ namespace SOLRITRA.SimpleLib
                         Streamer.WriteByteArray(s, bHash);
                         return;
                     }
-                    // Any value other than Hash or byte[], including null, writes no bytes for
-                    // this field and returns without error.
-                    return;
+                    // Any value other than Hash or byte[], including null, is rejected so that no
+                    // field is left without bytes.
+                    StringBuilder sbh = new StringBuilder();
+                    sbh.AppendLine("DataTypeExtensions.WriteToStream(DataTypeRMS.HASH, Stream, object): object is not of type Hash or byte[].");
+                    sbh.AppendLine(string.Format("Type = {0}", oValue == null ? "null" : oValue.GetType().ToString()));
+                    sbh.Append(string.Format("Value = {0}", oValue));
+                    throw new Exception(sbh.ToString());
                 case DataTypeRMS.GUID:
                     Streamer.WriteGuid(s, (Guid)oValue);
                     return;
