@@ -756,7 +756,7 @@ namespace SOLRITRA.SimpleLib.FileSupport
 
 			double orientation = 1.0;
 			// A reference of "S" or "W" makes the result negative.
-			if ("SW".Contains(refValue))
+			if (refValue == "S" || refValue == "W")
 				orientation = -1.0;
 
 			uint degreesNumerator = BitConverter.ToUInt32(propertyItemValue, 0);
