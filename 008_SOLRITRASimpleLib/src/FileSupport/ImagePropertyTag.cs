@@ -17,7 +17,7 @@ namespace SOLRITRA.SimpleLib.FileSupport
         EquipModel = 0x0110,
 
         DateTimeTaken = 0x0132,
-        Artist = 0x0133,
+        Artist = 0x013B,
 
         ExifDTOrig = 0x9003
     }
