@@ -104,9 +104,11 @@ namespace SOLRITRA.SimpleLib
         }
         public static InitVector NewInitVector()
         {
-            Aes aes = Aes.Create();
-            aes.GenerateIV();
-            return new InitVector(aes.IV);
+            using (Aes aes = Aes.Create())
+            {
+                aes.GenerateIV();
+                return new InitVector(aes.IV);
+            }
         }
 
         public static implicit operator byte[](InitVector value)
@@ -156,12 +158,14 @@ namespace SOLRITRA.SimpleLib
         }
         public static KeyRMS NewKeyRMS()
         {
-            Aes aes = Aes.Create();
-            // KeySize must be set before GenerateKey, so the key is 32 bytes and passes the
-            // constructor check.
-            aes.KeySize = 256;
-            aes.GenerateKey();
-            return new KeyRMS(aes.Key);
+            using (Aes aes = Aes.Create())
+            {
+                // KeySize must be set before GenerateKey, so the key is 32 bytes and passes the
+                // constructor check.
+                aes.KeySize = 256;
+                aes.GenerateKey();
+                return new KeyRMS(aes.Key);
+            }
         }
 
         public static implicit operator byte[](KeyRMS value)
