@@ -96,8 +96,8 @@ namespace SOLRITRA.SimpleLib
             for (; i < nBytes; i++)
             {
                 bytes[i] = (byte)(
-                        (decodeLookup[(int)hexChars[j]] << 4) |
-                        (decodeLookup[(int)hexChars[j + 1]] << 0));
+                        (FromHex(hexChars[j]) << 4) |
+                        (FromHex(hexChars[j + 1]) << 0));
 
                 j += 2;
             }
