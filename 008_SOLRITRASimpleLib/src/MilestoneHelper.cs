@@ -31,7 +31,7 @@ namespace SOLRITRA.SimpleLib
             public static readonly string VA_SD2 = "VA_SD2";
             public static readonly string VA_CD1 = "VA_CD1";
             public static readonly string VA_CD2 = "VA_CD2";
-            public static readonly string VA_CSD = "VA_CDS";
+            public static readonly string VA_CSD = "VA_CSD";
         }
 
         /// <summary>
