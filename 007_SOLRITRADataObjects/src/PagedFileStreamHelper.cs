@@ -21,11 +21,6 @@ namespace SOLRITRA.DataObjects
             bool ret = false;
             try
             {
-                // The writer opens an existing file without truncating it: start from an empty one.
-                if (File.Exists(AFileName))
-                {
-                    File.Delete(AFileName);
-                }
                 using (var pfsw = new PagedFileStreamWriter(AFileName, compressionMode, encryptionKey))
                 {
                     // write  pages

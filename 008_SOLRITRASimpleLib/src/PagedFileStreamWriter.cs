@@ -147,15 +147,8 @@ namespace SOLRITRA.SimpleLib
                     Directory.CreateDirectory(dirName);
                 }
 
-                // An existing file is opened without truncation and written from position 0.
-                if (!File.Exists(fileName))
-                {
-                    fileStream = new FileStreamSOLRITRA(fileName, FileMode.Create, System.IO.FileAccess.Write);
-                }
-                else
-                {
-                    fileStream = new FileStreamSOLRITRA(fileName, FileMode.Open, System.IO.FileAccess.Write);
-                }
+                // An existing file is truncated and written from position 0.
+                fileStream = new FileStreamSOLRITRA(fileName, FileMode.Create, System.IO.FileAccess.Write);
                 state = PagedFileStreamWriterState.Open;
             }
             catch (Exception)
@@ -266,8 +259,14 @@ namespace SOLRITRA.SimpleLib
             {
                 int firstChunkSize = maxPageSize - (int)memoryStream.Length;
                 byte[] chunk = new byte[firstChunkSize];
-                streamToWrite.Read(chunk, 0, firstChunkSize);
-                memoryStream.Write(chunk,0,firstChunkSize);
+                int read = 0;
+                while (read < firstChunkSize)
+                {
+                    int n = streamToWrite.Read(chunk, read, firstChunkSize - read);
+                    if (n == 0) break;
+                    read += n;
+                }
+                memoryStream.Write(chunk,0,read);
                 WritePage();
                 Write(streamToWrite);
                 return;
