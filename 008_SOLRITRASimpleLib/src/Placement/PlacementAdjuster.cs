@@ -73,9 +73,9 @@ namespace SOLRITRA.SimpleLib.Placement
 
             DateTime currentMonth = DateTime.Today;
 
-            // Recomputed on every call, which replaces any value assigned to the property
-            // beforehand. A call made in March uses the first of February.
-            LastCompletedMonth = (DateTime.Today.AddMonths(-1)).FirstOfMonth();
+            // Normalised to the first of its month, keeping any value assigned to the property
+            // beforehand. By default a call made in March uses the first of February.
+            LastCompletedMonth = LastCompletedMonth.FirstOfMonth();
 
             // Adds a zero month for every month in the range of actuals that the projection lacks.
             // PlacementMonthList is then replaced by a new ordered list, so callers must read the
