@@ -55,6 +55,7 @@ namespace SOLRITRA.SimpleLib
                 }
             }
 
+            sDest.SetLength(sDest.Position);
             long length = sDest.Length;
 
             if (sSource.Position != startPosition)
