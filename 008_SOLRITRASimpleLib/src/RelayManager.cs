@@ -226,6 +226,11 @@ namespace SOLRITRA.SimpleLib
                 }
             }
 
+            if (errorReport.Length > 0)
+            {
+                StandardLogger.Info(errorReport.ToString());
+            }
+
             _DictionaryLoaded = true;
         }
         #endregion LoadRelayDictionary
