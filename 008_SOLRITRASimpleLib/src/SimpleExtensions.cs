@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Reflection;
 using System.Text;
 using System.Xml.Serialization;
@@ -95,7 +96,7 @@ namespace SOLRITRA.SimpleLib
             {
                 if (filterFunc == null || filterFunc(nextItem))
                 {
-                    result.Add(string.Format("{0}", decimalFunc(nextItem)));
+                    result.Add(string.Format(CultureInfo.InvariantCulture, "{0}", decimalFunc(nextItem)));
                 }
             }
 
