@@ -28,6 +28,10 @@ namespace SOLRITRA.SimpleLib
                 {
                     iaw.WidthList[0].WidthInternal = -availableWidth;
                 }
+                else if (iaw.WidthList[0].WidthInternal > availableWidth)
+                {
+                    validWidths = false;
+                }
                 return validWidths;
             }
 
