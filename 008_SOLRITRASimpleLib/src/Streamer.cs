@@ -482,24 +482,27 @@ namespace SOLRITRA.SimpleLib
 
          if (encryptionKey != null)
          {
-            Aes myAes = Aes.Create();
-            myAes.Key = (byte[]) encryptionKey;
-            // RawStream or RawMemoryStream must be given the same key, IV, CBC mode and ISO10126
-            // padding to decrypt.
-            myAes.IV = (byte[]) initVector;
-            myAes.Mode = CipherMode.CBC;
-            myAes.Padding = PaddingMode.ISO10126;
+            using (Aes myAes = Aes.Create())
+            {
+               myAes.Key = (byte[]) encryptionKey;
+               // RawStream or RawMemoryStream must be given the same key, IV, CBC mode and ISO10126
+               // padding to decrypt.
+               myAes.IV = (byte[]) initVector;
+               myAes.Mode = CipherMode.CBC;
+               myAes.Padding = PaddingMode.ISO10126;
 
-            MemoryStream memoryStreamInput = MemoryStreamProvider.Instance.GetMemoryStream();
-            CryptoStream encryptStream = new CryptoStream(memoryStreamInput, myAes.CreateEncryptor(),
-                                                          CryptoStreamMode.Write);
-
-            rawStream.CopyTo(encryptStream);
-            // CryptoStream holds back the last padded block until this call. Without it the output
-            // is cut short.
-            encryptStream.FlushFinalBlock();
-            rawStream = memoryStreamInput;
-            rawStream.Seek(0,SeekOrigin.Begin);
+               MemoryStream memoryStreamInput = MemoryStreamProvider.Instance.GetMemoryStream();
+               using (CryptoStream encryptStream = new CryptoStream(memoryStreamInput, myAes.CreateEncryptor(),
+                                                                    CryptoStreamMode.Write, true))
+               {
+                  rawStream.CopyTo(encryptStream);
+                  // CryptoStream holds back the last padded block until this call. Without it the output
+                  // is cut short.
+                  encryptStream.FlushFinalBlock();
+               }
+               rawStream = memoryStreamInput;
+               rawStream.Seek(0,SeekOrigin.Begin);
+            }
          }
 
          // Positioned at 0. When neither compression nor a key applies, this is the caller's own
@@ -541,6 +544,7 @@ namespace SOLRITRA.SimpleLib
                 decryptStream.CopyTo(decryptedStream);
                 cookedStream = decryptedStream;
             }
+            myAes.Dispose();
             }
 
          // Un-Compress it
@@ -581,6 +585,7 @@ namespace SOLRITRA.SimpleLib
                decryptStream.CopyTo(decryptedStream);
                mResult = decryptedStream;
             }
+            myAes.Dispose();
 
             // Un-Compress it
             if (compressMode != CompressionMode.Uncompressed)
