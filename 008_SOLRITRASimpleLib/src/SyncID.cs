@@ -43,7 +43,7 @@ namespace SOLRITRA.SimpleLib
                 StandardExceptionHandler.Crash("SyncID.ctor() passed a string without _ delimiting SyncDB at pos 2");
             }
 
-            if (ID.Substring(4, 1) != ":")
+            if ((ID.Length < 5) || (ID.Substring(4, 1) != ":"))
             {
                 StandardExceptionHandler.Crash("SyncID.ctor() passed a string without : delimiting SyncRef at pos 4");
             }
