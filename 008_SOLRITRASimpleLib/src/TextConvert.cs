@@ -1,5 +1,5 @@
 using System;
-using System.Linq;
+using System.Text;
 using System.Xml;
 
 namespace SOLRITRA.SimpleLib
@@ -16,15 +16,34 @@ namespace SOLRITRA.SimpleLib
                 return null;
             if (newChar == 0)
                 return RemoveInvalidXmlChars(source);
-            // Each UTF-16 unit is tested alone, so both halves of a surrogate pair get replaced.
-            return new string(source.Select(ch => XmlConvert.IsXmlChar(ch) ? ch : newChar).ToArray());
+            // Valid surrogate pairs are kept whole; any other invalid UTF-16 unit is replaced.
+            return FilterXmlChars(source, newChar);
         }
 
         public static string RemoveInvalidXmlChars(string source)
         {
             if (source == null)
                 return null;
-            return new string(source.Where(ch => XmlConvert.IsXmlChar(ch)).ToArray());
+            return FilterXmlChars(source, '\0');
+        }
+
+        private static string FilterXmlChars(string source, char newChar)
+        {
+            var result = new StringBuilder(source.Length);
+            for (int i = 0; i < source.Length; i++)
+            {
+                char ch = source[i];
+                if (i + 1 < source.Length && XmlConvert.IsXmlSurrogatePair(source[i + 1], ch))
+                {
+                    result.Append(ch).Append(source[i + 1]);
+                    i++;
+                }
+                else if (XmlConvert.IsXmlChar(ch))
+                    result.Append(ch);
+                else if (newChar != 0)
+                    result.Append(newChar);
+            }
+            return result.ToString();
         }
     }
 }
