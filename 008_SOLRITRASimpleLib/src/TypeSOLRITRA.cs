@@ -580,6 +580,9 @@ namespace SOLRITRA.SimpleLib
 
         public override bool Equals(object obj)
         {
+            PropertyName pnObj = obj as PropertyName;
+            if (pnObj != null)
+                return (pnObj._string == this._string);
             string sObj = obj as string;
             return ((sObj != null) && sObj == this._string);
         }
