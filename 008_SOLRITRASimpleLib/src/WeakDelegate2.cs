@@ -307,7 +307,7 @@ namespace SOLRITRA.SimpleLib
 
             public TDelegateType WrappedHandler { get { return this.wrappedHandler; } }
 
-            public object Target { get { return this.methodToInvokeOpenTargetReference.Target; } }
+            public object Target { get { return this.methodToInvokeOpenTargetReference != null ? this.methodToInvokeOpenTargetReference.Target : null; } }
 
             /// <summary>
             /// The original method, used by RemoveHandlerFromWeakWrappedEvent to match a handler
