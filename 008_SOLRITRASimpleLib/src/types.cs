@@ -478,6 +478,8 @@ namespace SOLRITRA.SimpleLib
                 return false;
             if (umdA == null)
                 return true;
+            if (umdB == null)
+                return false;
 
             if ((umdA.SyncVersion < umdB.SyncVersion) ||
                 (umdA.LocalTransNo < umdB.LocalTransNo) || // essentially just to get a virgin genset downloaded
@@ -494,6 +496,8 @@ namespace SOLRITRA.SimpleLib
                 return false;
             if (umdB == null)
                 return true;
+            if (umdA == null)
+                return false;
 
             if ((umdA.SyncVersion > umdB.SyncVersion) ||
                 (umdA.LocalTransNo > umdB.LocalTransNo) || // essentially just to get a virgin genset downloaded
