@@ -1260,7 +1260,7 @@ namespace DBDictionaryRMS
                     customData.CollectionTitle = "Report Schema Definitions";
                     customData.ObjectTitle = "Report Schema Definition";
                     customData.SelectionProperties = customData.ToList("report_schema_id,schema_data");
-                    customData.TitleProperties = customData.ToList("report_schema");
+                    customData.TitleProperties = customData.ToList("report_schema_id");
                     break;
 
                 case "REPORT_TYPES":
