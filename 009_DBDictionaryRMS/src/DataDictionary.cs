@@ -78,14 +78,15 @@ namespace DBDictionaryRMS
 			{
 				if(specialHandlingTables == null)
 				{
-					specialHandlingTables = new Dictionary<string, string>();
+					var tables = new Dictionary<string, string>();
 					foreach(var item in SpecialHandlingLookup)
 					{
-						if(!specialHandlingTables.ContainsKey(item.Value))
+						if(!tables.ContainsKey(item.Value))
 						{
-							specialHandlingTables.Add(item.Value, item.Key);
+							tables.Add(item.Value, item.Key);
 						}
 					}
+					specialHandlingTables = tables;
 				}
 				return specialHandlingTables;
 			}
@@ -121,11 +122,14 @@ namespace DBDictionaryRMS
 			var assembly = Assembly.GetExecutingAssembly();
 			// The four blocks are read one after another: tables, fields, references, constraints.
 			// This order must match the order they were written in.
-			var stream = assembly.GetManifestResourceStream("DBDictionaryRMS.DataDictionary");
-			var tablestream = Streamer.ReadByteArray(stream);
-			var fieldstream = Streamer.ReadByteArray(stream);
-			var referencestream = Streamer.ReadByteArray(stream);
-			var constraintstream = Streamer.ReadByteArray(stream);
+			byte[] tablestream, fieldstream, referencestream, constraintstream;
+			using (var stream = assembly.GetManifestResourceStream("DBDictionaryRMS.DataDictionary"))
+			{
+				tablestream = Streamer.ReadByteArray(stream);
+				fieldstream = Streamer.ReadByteArray(stream);
+				referencestream = Streamer.ReadByteArray(stream);
+				constraintstream = Streamer.ReadByteArray(stream);
+			}
 			TableList = ProtoHelper.Deserialize<DATA_TABLE>(new MemoryStream(tablestream));
 			FieldList = ProtoHelper.Deserialize<DATA_FIELD>(new MemoryStream(fieldstream));
 			ReferenceList = ProtoHelper.Deserialize<DATA_REFERENCE>(new MemoryStream(referencestream));
@@ -256,9 +260,9 @@ namespace DBDictionaryRMS
 				foreach (var field in FieldList.Where(f => f.tablename == table.tablename))
 				{
 					// A field is renamed only if it ends in "_gref" (in any case) and starts with
-					// a listed table name (case-sensitive). The first matching key in lookup order
-					// is used. Replace swaps every occurrence of that key, not only the prefix.
-					var xFieldName = xtableList.FirstOrDefault(x => field.fieldname.ToLower().EndsWith("_gref") && field.fieldname.StartsWith(x));
+					// a listed table name (case-sensitive). The longest matching key is used.
+					// Replace swaps every occurrence of that key, not only the prefix.
+					var xFieldName = xtableList.Where(x => field.fieldname.ToLower().EndsWith("_gref") && field.fieldname.StartsWith(x)).OrderByDescending(x => x.Length).FirstOrDefault();
 					var fieldName = string.IsNullOrEmpty(xFieldName) ? field.fieldname : field.fieldname.Replace(xFieldName, SpecialHandlingLookup[xFieldName]);
 					var dataField = new DATA_FIELD
 					{
@@ -293,11 +297,11 @@ namespace DBDictionaryRMS
 				{
 					// The same prefix rule renames gref_name, column_name and rtable_name.
 					// rcolumn_name is copied unchanged.
-					var xGrefName = xtableList.FirstOrDefault(x => reference.gref_name.StartsWith(x));
+					var xGrefName = xtableList.Where(x => reference.gref_name.StartsWith(x)).OrderByDescending(x => x.Length).FirstOrDefault();
 					var grefName = string.IsNullOrEmpty(xGrefName) ? reference.gref_name : reference.gref_name.Replace(xGrefName, SpecialHandlingLookup[xGrefName]);
-					var xColumnName = xtableList.FirstOrDefault(x => reference.column_name.StartsWith(x));
+					var xColumnName = xtableList.Where(x => reference.column_name.StartsWith(x)).OrderByDescending(x => x.Length).FirstOrDefault();
 					var columnName = string.IsNullOrEmpty(xColumnName) ? reference.column_name : reference.column_name.Replace(xColumnName, SpecialHandlingLookup[xColumnName]);
-					var xRTableName = xtableList.FirstOrDefault(x => reference.rtable_name.StartsWith(x));
+					var xRTableName = xtableList.Where(x => reference.rtable_name.StartsWith(x)).OrderByDescending(x => x.Length).FirstOrDefault();
 					var rTableName = string.IsNullOrEmpty(xRTableName) ? reference.rtable_name : reference.rtable_name.Replace(xRTableName, SpecialHandlingLookup[xRTableName]);
 					var dataReference = new DATA_REFERENCE
 					{
@@ -316,7 +320,7 @@ namespace DBDictionaryRMS
 				}
 				foreach (var constraint in ConstraintList.Where(c => c.table_name == table.tablename))
 				{
-					var xConstraintName = xtableList.FirstOrDefault(x => constraint.column_name.StartsWith(x));
+					var xConstraintName = xtableList.Where(x => constraint.column_name.StartsWith(x)).OrderByDescending(x => x.Length).FirstOrDefault();
 					var constraintName = string.IsNullOrEmpty(xConstraintName) ? constraint.column_name : constraint.column_name.Replace(xConstraintName, SpecialHandlingLookup[xConstraintName]);
 					// Constraints with no referenced table keep their null or empty rtable_name as
 					// it is.
@@ -324,7 +328,7 @@ namespace DBDictionaryRMS
 					var rTableName = constraint.rtable_name;
 					if (!string.IsNullOrEmpty(constraint.rtable_name))
 					{
-						xRTableName = xtableList.FirstOrDefault(x => constraint.rtable_name.StartsWith(x));
+						xRTableName = xtableList.Where(x => constraint.rtable_name.StartsWith(x)).OrderByDescending(x => x.Length).FirstOrDefault();
 						rTableName = string.IsNullOrEmpty(xRTableName) ? constraint.rtable_name : constraint.rtable_name.Replace(xRTableName, SpecialHandlingLookup[xRTableName]);
 					}
 					var dataConstraint = new CONSTRAINT
