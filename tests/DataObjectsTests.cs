@@ -70,6 +70,15 @@ namespace RMS.Tests
             Assert.True(new FilePackage().ExtractFullFolder(pkg, full));
             Assert.Equal(File.ReadAllBytes(Path.Combine(src, "b.dll")), File.ReadAllBytes(Path.Combine(full, "bin", "b.dll")));
 
+            // A key set by InitFilePackage seals what Make writes.
+            var sealedPackage = new FilePackage();
+            sealedPackage.InitFilePackage(pkg, true, KeyRMS.NewKeyRMS());
+            sealedPackage.AddFileToPackage(Path.Combine(src, "a.txt"), "\\key\\");
+            Assert.True(sealedPackage.Make(pkg));
+            Assert.False(new FilePackage().Extract(pkg, Path.Combine(work, "nokey")));
+            Assert.True(sealedPackage.Extract(pkg, Path.Combine(work, "key")));
+            Assert.Equal("alpha", File.ReadAllText(Path.Combine(work, "key", "key", "a.txt")));
+
             var config = new FilePackageConfig { OutputDir = "dist", OutputBaseFilename = "setup.pkg" };
             config.AddFile("a.txt", "\\docs\\");
             Directory.CreateDirectory(Path.Combine(src, "dist"));

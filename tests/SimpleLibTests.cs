@@ -123,20 +123,22 @@ namespace RMS.Tests
             }
         }
 
-        // Fault: varints held only 62 bits, and ReadDynamic had no case for tags WriteDynamic writes.
+        // Fault: varints held only 62 bits, and ReadDynamic had no case for tags WriteDynamic writes
+        // and read a Date back as a DateTime.
         [Fact]
         public void TypedStreams_KeepEveryLongAndEveryDynamicTag()
         {
             var ms = new MemoryStream();
             foreach (long value in new[] { long.MinValue, long.MaxValue }) Streamer.WriteLongVarInt(ms, value);
             KeyRMS key = KeyRMS.NewKeyRMS();
-            foreach (object value in new object[] { key, new Memo("memo"), new Blob(new byte[] { 9 }) }) DataStream.WriteDynamic(ms, value);
+            foreach (object value in new object[] { key, new Memo("memo"), new Blob(new byte[] { 9 }), new Date(new DateTime(2024, 2, 10)) }) DataStream.WriteDynamic(ms, value);
             ms.Position = 0;
             Assert.Equal(long.MinValue, Streamer.ReadLongVarInt(ms));
             Assert.Equal(long.MaxValue, Streamer.ReadLongVarInt(ms));
             Assert.Equal(key, DataStream.ReadDynamic(ms));
             Assert.Equal(new Memo("memo"), DataStream.ReadDynamic(ms));
             Assert.Equal(new byte[] { 9 }, (byte[])(Blob)DataStream.ReadDynamic(ms));
+            Assert.Equal(new Date(new DateTime(2024, 2, 10)), Assert.IsType<Date>(DataStream.ReadDynamic(ms)));
         }
 
         // Fault: appending loaded the last page into a stream that could not grow.
@@ -167,6 +169,9 @@ namespace RMS.Tests
                     Assert.True(reader.TryGotoBookMark("two"));
                     Assert.Equal("two", Streamer.ReadString(reader));
                 }
+                // Simple.CreateFile with appendIfExists writes after what the file holds.
+                using (FileStream file = Simple.CreateFile(new FileInfo(source), true)) file.WriteByte(7);
+                Assert.Equal(7, File.ReadAllBytes(source).Last());
             }
             finally
             {
@@ -310,6 +315,17 @@ namespace RMS.Tests
             Assert.Equal("E1G00001", Simple.GetNextIDFromBaseID("", FormatDictionary.GOVChecksParameters("E1")));
             Assert.True(Simple.MatchesNextIDFormat("E1C00010", FormatDictionary.FeatureParameters("E1", SessionMode.KTR).Format));
             Assert.Throws<Exception>(() => Simple.GetNextIDFromBaseID("RFI-9999", FormatDictionary.KTRClaimsParameters()));
+            Assert.Equal("PR-0042", Simple.ReplaceRMDIDNumber(41, "PR-____"));
+            Assert.Throws<Exception>(() => Simple.ReplaceRMDIDNumber(9999, "PR-____"));
+            System.Threading.Tasks.Parallel.For(0, 20000, i => Assert.Equal("'" + i + "' ", Simple.ToSQL(i.ToString())));
+
+            Assert.Equal("+442079460958", Simple.NormalizePhoneNumberForSMS("+44 20 7946 0958"));
+            // Both ends count; 2024-02-10 is a Saturday.
+            var saturday = new DateTime(2024, 2, 10);
+            Assert.Equal(0, saturday.BusinessDaysUntil(saturday.AddDays(1)));
+            Assert.Equal(5, saturday.AddDays(2).BusinessDaysUntil(saturday.AddDays(8)));
+            Assert.Equal(2, saturday.AddDays(1).BusinessDaysUntil(saturday.AddDays(3)));
+            Assert.Equal(4, saturday.BusinessDaysUntil(saturday.AddDays(7), new[] { saturday.AddDays(4) }));
         }
 
         // Job 9: districts and divisions.

@@ -187,6 +187,8 @@ namespace RMS.Tests
             Assert.Equal("W912", job.ContractID);
             Assert.Equal("J-1", job.JobKey);
             Assert.Equal(2019, Received<DISInfoRequest>(new DISInfoRequest { District = district, DistSymbol = "NAB", FY = 2019 }, key, token).FY);
+            var queries = new MultiQueryRequest { Queries = new List<QueryRequest> { new QueryRequestStatement { SyncID = district } } };
+            Assert.Equal(district, Received<MultiQueryRequest>(queries, key, token).Queries.OfType<QueryRequestStatement>().Single().SyncID);
 
             var messages = new MessageRequestResponse { ResponseCode = SyncAPIResponseCode.Ok, Messages = new List<RMSMessageData> { sentMessage }, SVersion = new SyncVersion(9) };
             MessageRequestResponse gotMessages = Answered<MessageRequestResponse>(messages, key, SyncAPIRequestStatusCode.Success);

@@ -69,6 +69,10 @@ namespace SyncAPIGlobalV2
         public abstract NamedDataTypeList ResultTypes { get; }
     }
 
+    // A list of queries holds the concrete classes, so each one is tagged with its class.
+    [ProtoContract]
+    [ProtoInclude(100, typeof(QueryRequestStatement))]
+    [ProtoInclude(101, typeof(QueryRequestParts))]
     public abstract class QueryRequest : QueryBase, IStreamable
     {
         protected SyncID _SyncID;

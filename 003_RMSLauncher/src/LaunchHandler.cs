@@ -138,7 +138,7 @@ namespace RMSLauncher
             if (File.Exists(s1))
             {
                 logger.Info("Found RMSLAUNCHER.DTA file in " + s1);
-                using (System.IO.FileStream fs = new System.IO.FileStream(s1, System.IO.FileMode.Open))
+                using (System.IO.FileStream fs = new System.IO.FileStream(s1, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     rmsLauncherConfig.LoadFromStream(fs);
                 }
@@ -282,9 +282,8 @@ namespace RMSLauncher
 
                         }
                     }
-                    else
+                    else if (await this.GetPatchAsync(dto))
                     {
-                        await this.GetPatchAsync(dto);
                         await this.ApplyClientPatchAsync(dto, "");
                         LaunchAndTerminate(dto);
                     }
@@ -395,9 +394,8 @@ namespace RMSLauncher
             {
                 return false;
             }
-            if (availableVersions.First().patch_version > launcherPatchNo)
+            if (availableVersions.First().patch_version > launcherPatchNo && await this.GetPatchAsync(availableVersions.First()))
             {
-                await this.GetPatchAsync(availableVersions.First());
                 await this.ApplyLauncherPatchAsync(availableVersions.First());
                 return true;
             }
@@ -564,9 +562,11 @@ namespace RMSLauncher
             if (highestLocalVersionUsable == 0)
             {
                 this.AddStatusText($"A mandatory update is downloading");
-                await this.GetPatchAsync(latestPatchControlDTO);
-                await this.ApplyClientPatchAsync(latestPatchControlDTO);
-                this.LaunchAndTerminate(latestPatchControlDTO);
+                if (await this.GetPatchAsync(latestPatchControlDTO))
+                {
+                    await this.ApplyClientPatchAsync(latestPatchControlDTO);
+                    this.LaunchAndTerminate(latestPatchControlDTO);
+                }
             }
             else if (highestLocalVersionUsable < latestVersion)
             {
@@ -579,11 +579,14 @@ namespace RMSLauncher
                 this.optionButton!.Content = "Click Here To Run Prior Version While RMS Updates";
                 this.optionButton!.Visibility = Visibility.Visible;
                 this.optionButton!.Click += StartupHighestLocal;
-                await this.GetPatchAsync(latestPatchControlDTO);
-                await this.ApplyClientPatchAsync(latestPatchControlDTO);
-                this.optionTextBlock!.Visibility = Visibility.Hidden;
-                this.optionButton!.Visibility = Visibility.Hidden;
-                this.LaunchAndTerminate(latestPatchControlDTO);
+                // On a failed download the button stays, to run the prior version.
+                if (await this.GetPatchAsync(latestPatchControlDTO))
+                {
+                    await this.ApplyClientPatchAsync(latestPatchControlDTO);
+                    this.optionTextBlock!.Visibility = Visibility.Hidden;
+                    this.optionButton!.Visibility = Visibility.Hidden;
+                    this.LaunchAndTerminate(latestPatchControlDTO);
+                }
             }
             else
             {
@@ -782,9 +785,15 @@ namespace RMSLauncher
             serverInvocation.ResponseHandler = GetPatchResponseHandler;
             InvocationPackageWriter invocationPackageWriter = new InvocationPackageWriter();
             invocationPackageWriter.AddInvocation(serverInvocation);
+            // Only an admitted answer sets the stream, so a failed download leaves it null.
+            this.patchStream = null;
             await SubmitPackageAsync(invocationPackageWriter, isGettingPatchFile: true);
             this.busyIndicator.IsBusy = false;
-            return true;
+            if (this.patchStream == null)
+            {
+                this.AddStatusText($"Failed to download {patchDTO.app_name} version {patchDTO.patch_version}");
+            }
+            return this.patchStream != null;
         }
 
         void GetPatchResponseHandler(ServerInvocation serverInvocation)

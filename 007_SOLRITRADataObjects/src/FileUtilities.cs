@@ -370,8 +370,8 @@ namespace SOLRITRA.DataObjects
                     String s = SetupFileName(sd.Source, currentDir);
                     AddFileToPackage(s, sd.DestDir);
                 }
-                // The output is always written compressed, and without a key because Make resets
-                // it.
+                // The output is always written compressed, with the key set by InitFilePackage,
+                // if any.
                 String sFile = SetupFileName(FPConfig.OutputDir, currentDir) + "\\" + FPConfig.OutputBaseFilename;
                 ret = Make(sFile, true);
             }
@@ -385,7 +385,7 @@ namespace SOLRITRA.DataObjects
         public bool Make(String AFileName, bool ACompressed = true)
         {
             UpdateProgressStatus("Initializing File Package");
-            InitFilePackage(AFileName, ACompressed);
+            InitFilePackage(AFileName, ACompressed, _encryptionKey);
             fsw = null;
             try
             {

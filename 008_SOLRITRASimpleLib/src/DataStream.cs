@@ -221,7 +221,7 @@ namespace SOLRITRA.SimpleLib
                     }
                 case DataTypeRMS.DATE:
                     {
-                        return Streamer.ReadDateTime(s);
+                        return Streamer.ReadDate(s);
                     }
                 case DataTypeRMS.DATETIME:
                     {

@@ -74,6 +74,8 @@ namespace SOLRITRA.SimpleLib
         public static string NormalizePhoneNumberForSMS(string value)
         {
             var digitString = GetPhoneDigits(value);
+            // A number written with its own '+' already carries its country code.
+            if (digitString.StartsWith("+")) return digitString;
             var countryCode = LooksLikeNANPNumber(digitString) == PhoneNumberValidationResult.Pass ? "1" : "";
             return "+" + countryCode + digitString;
         }
@@ -561,7 +563,9 @@ namespace SOLRITRA.SimpleLib
         public static Guid ERROR_GUID = new Guid("EEEEEEEEEEEEEEEEEEEEEEEEEEEEEEEE");
         public static bool BreakOnUnhandledException = true;
         public static bool ThrowOnUnhandledException = true;
-        static System.Text.StringBuilder sb = new System.Text.StringBuilder();
+        // One builder per thread, so ToSQL can run inside ForEachRMS.
+        [ThreadStatic] static System.Text.StringBuilder threadSb;
+        static System.Text.StringBuilder sb => threadSb ??= new System.Text.StringBuilder();
         static readonly NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
         public enum DailyReportType
@@ -864,8 +868,12 @@ namespace SOLRITRA.SimpleLib
             }
 
             // The next value is zero-padded to the number of underscores: max 41 with "PR-____"
-            // gives "0042", then "PR-0042".
+            // gives "0042", then "PR-0042". A value with more digits than underscores throws.
             string identityValueString = currentIdentityValue.ToString(String.Format("D{0}", count));
+            if (identityValueString.Length != count)
+            {
+                throw new Exception("The ID Generated does not match the expected Format.");
+            }
 
             var j = 0;
             foreach (char c in Format)
@@ -1360,7 +1368,7 @@ namespace SOLRITRA.SimpleLib
         }
 
         /// <summary>
-        /// Opens the file for writing when it exists and appending is requested; otherwise
+        /// Opens the file for writing at its end when it exists and appending is requested; otherwise
         /// creates its directory and (re)creates the file.
         /// </summary>
         /// <param name="file"></param>
@@ -1369,7 +1377,7 @@ namespace SOLRITRA.SimpleLib
         public static FileStream CreateFile(FileInfo file, bool appendIfExists = false)
         {
             if (file.Exists & appendIfExists)
-                return file.OpenWrite();
+                return file.Open(FileMode.Append, FileAccess.Write);
             // The directory is created first because FileInfo.Create fails when its folder is
             // missing. Create truncates an existing file.
             CreateDirectory(file.Directory);
@@ -2121,21 +2129,18 @@ namespace SOLRITRA.SimpleLib
             firstDay = firstDay.Date;
             lastDay = lastDay.Date;
             TimeSpan span = lastDay - firstDay;
-            int businessDays = span.Days;
-
-            if (businessDays.Equals(7))
-            {
-                return 5;  //special case to make test work
-            }
+            // Both ends are counted, as the holidays below are.
+            int businessDays = span.Days + 1;
 
             int fullWeekCount = businessDays / 7;
             // find out if there are weekends during the time exceedng the full weeks
-            if (businessDays >= (fullWeekCount * 7))
+            if (businessDays > (fullWeekCount * 7))
             {
                 // we are here to find out if there is a 1-day or 2-days weekend
                 // in the time interval remaining after subtracting the complete weeks
-                var firstDayOfWeek = (int)firstDay.DayOfWeek;
-                var lastDayOfWeek = (int)lastDay.DayOfWeek;
+                // Monday is 1 and Sunday 7.
+                var firstDayOfWeek = firstDay.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)firstDay.DayOfWeek;
+                var lastDayOfWeek = lastDay.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)lastDay.DayOfWeek;
                 if (lastDayOfWeek < firstDayOfWeek)
                     lastDayOfWeek += 7;
                 if (firstDayOfWeek <= 6)
